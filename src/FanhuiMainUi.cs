@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class FanhuiMainUi : MonoBehaviour {
+
+	public void OnCloseScene()
+	{
+		Application.LoadLevel("Garage");
+	}
+}

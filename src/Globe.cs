@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class Globe : MonoBehaviour 
+{
+	public static GameObject ListPanel;
+	public static int list_count;
+	public static int list_currentIndex ;
+	public static int list_offset;
+	public static string list_go_name;
+}

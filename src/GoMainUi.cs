@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class GoMainUi : MonoBehaviour {
+
+	
+	public void GoMainUI(){
+		Application.LoadLevel ("Garage");
+	
+	}
+}

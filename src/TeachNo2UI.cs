@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class TeachNo2UI : MonoBehaviour
+{
+	public No2UI _no2;
+
+	private void OnEnable ()
+	{
+		GameObject.Find ("Button_Socket").GetComponent<UIButton> ().enabled=false;
+		this._no2.AddNo2 (10);
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class UP_UI : MonoBehaviour {
+	
+    /// <summary>
+    /// Called from UI but does nothing.
+    /// </summary>
+    public void UpUI()
+    {
+    }
+}
