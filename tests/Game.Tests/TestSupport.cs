@@ -35,7 +35,7 @@ public abstract class GameTest : IDisposable
 		return component;
 	}
 
-	public void Dispose()
+	public virtual void Dispose()
 	{
 		Console.SetOut(console);
 		Engine.Reset();
