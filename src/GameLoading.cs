@@ -41,7 +41,9 @@ public class GameLoading : MonoBehaviour
     {
         yield return new WaitForEndOfFrame();
 
-        // Yielding an AsyncOperation resumes this coroutine once the operation completes.
+        // Starts loading the stored scene; yielding the AsyncOperation resumes this coroutine once
+        // the load completes.
+        async = Application.LoadLevelAsync(_sceneID);
         yield return async;
     }
 
