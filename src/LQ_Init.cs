@@ -34,7 +34,7 @@ public class LQ_Init : MonoBehaviour {
         }
 
 
-        if (p.yue < p.Getyue)
+        if (p.yue != p.Getyue)
         {
 
             if (p.LQ_day != 28)

@@ -13,7 +13,7 @@ public class LQ_QD : MonoBehaviour {
 
         Player p = Player.GetInstance();
 
-        if (p.yue < p.Getyue)
+        if (p.yue != p.Getyue)
         {
 
             if (p.LQ_day != 28)
