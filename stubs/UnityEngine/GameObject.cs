@@ -48,7 +48,7 @@ namespace UnityEngine
 			return (T)AddComponent(typeof(T));
 		}
 
-		internal Component AddComponent(Type type)
+		public Component AddComponent(Type type)
 		{
 			foreach (RequireComponent need in type.GetCustomAttributes(typeof(RequireComponent), true))
 				if (!components.Any(c => need.m_Type0.IsInstanceOfType(c) && !c.destroyed))
