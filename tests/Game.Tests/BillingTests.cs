@@ -28,13 +28,9 @@ public class BillingTests : GameTest
 	static GameObject Sdk()
 	{
 		GameObject sdk = new GameObject("SDK");
-		Engine.Wire(sdk.AddComponent<SDK_Gold>());
-		Engine.Wire(sdk.AddComponent<SDK_JiShu>());
-		Engine.Wire(sdk.AddComponent<SDK_ShouChong>());
-		Engine.Wire(sdk.AddComponent<SDK_SJ>());
-		Engine.Wire(sdk.AddComponent<SDK_xinshou>());
-		Engine.Wire(sdk.AddComponent<SDK_Guanka>());
-		Engine.Wire(sdk.AddComponent<SDK_Upgrade>());
+		foreach (Type callbacks in new[] { typeof(SDK_Gold), typeof(SDK_JiShu), typeof(SDK_ShouChong), typeof(SDK_SJ),
+			typeof(SDK_xinshou), typeof(SDK_Guanka), typeof(SDK_Upgrade) })
+			Engine.Wire(sdk.AddComponent(callbacks));
 		return sdk;
 	}
 
@@ -52,41 +48,24 @@ public class BillingTests : GameTest
 		NothingGranted();
 	}
 
+	// The offers that post no billing report (J36 covers those that do).
 	[Theory]
-	[InlineData("BuyLiBao.OnBuyJishuLiBao", "001", "002")]
-	[InlineData("BuyLiBao.OnBuyXinshouLiBao", "010", "001")]
-	[InlineData("OnBuy29", "001", "002")]
-	[InlineData("OnOneFenQian", "003", "003")]
-	[InlineData("Chongzhi", "011", "010")]
-	[InlineData("JiangLiGuanka", "008", "009")]
-	[InlineData("BaoYueBuy", null, "012")]
-	[InlineData("OnShouChong", null, "003")]
-	[InlineData("OnBuyXinShouLibao", null, "001")]
-	[InlineData("OnBuyJiShuLibao", null, "002")]
-	[InlineData("OnShengji", null, "011")]
-	[InlineData("OnBuyShengJi", null, "011")]
-	public void OrderButtonPlacesItsOrderWhichStaysUnpaid(string button, string umengEvent, string order)
+	[InlineData(typeof(BuyLiBao), "OnBuyJishuLiBao", "001", "002")]
+	[InlineData(typeof(BuyLiBao), "OnBuyXinshouLiBao", "010", "001")]
+	[InlineData(typeof(OnBuy29), "OnBuy", "001", "002")]
+	[InlineData(typeof(OnOneFenQian), "OnBuyOnefenqian", "003", "003")]
+	[InlineData(typeof(Chongzhi), "Ontanchuang", "011", "010")]
+	[InlineData(typeof(JiangLiGuanka), "OnQueDing", "008", "009")]
+	[InlineData(typeof(BaoYueBuy), "BuyBaoYue", null, "012")]
+	public void OrderButtonPlacesItsOrderWhichStaysUnpaid(Type screen, string button, string umengEvent, string order)
 	{
 		Player player = Player.GetInstance();
 		player.SetAward(2);
 		player.award = 2;
-		Action press = button switch
-		{
-			"BuyLiBao.OnBuyJishuLiBao" => Make<BuyLiBao>().OnBuyJishuLiBao,
-			"BuyLiBao.OnBuyXinshouLiBao" => Make<BuyLiBao>().OnBuyXinshouLiBao,
-			"OnBuy29" => Make<OnBuy29>().OnBuy,
-			"OnOneFenQian" => Make<OnOneFenQian>().OnBuyOnefenqian,
-			"Chongzhi" => Make<Chongzhi>().Ontanchuang,
-			"JiangLiGuanka" => Make<JiangLiGuanka>().OnQueDing,
-			"BaoYueBuy" => Make<BaoYueBuy>().BuyBaoYue,
-			"OnShouChong" => Make<OnShouChong>().OnpShouChongLibao,
-			"OnBuyXinShouLibao" => Make<OnBuyXinShouLibao>().OnBuyXinShouLiBao,
-			"OnBuyJiShuLibao" => Make<OnBuyJiShuLibao>().OnBuyJiShuLiBao,
-			"OnShengji" => Make<OnShengji>().OnBuyShengJiLiBao,
-			_ => Make<OnBuyShengJi>().OnBuy,
-		};
+		Component offer = new GameObject(screen.Name).AddComponent(screen);
+		Engine.Wire(offer);
 
-		press();
+		offer.gameObject.SendMessage(button);
 		Engine.Step(0.02f);
 
 		Assert.Contains("Android order " + order + ": unpaid", Log);

@@ -614,27 +614,16 @@ public class GarageTests : GameTest
 	}
 
 	[Theory]
-	[InlineData("FanhuiMainUi", "Garage")]
-	[InlineData("SetCarGarage.OnCarGarage", "CanCarage")]
-	[InlineData("SetCarGarage.OnBack", "Garage")]
-	[InlineData("SetCarGarage.OnGoGame", "guankaScene")]
-	[InlineData("Scene_Hb", "HongBao")]
-	[InlineData("HuaFei", "PlayerChallenge2")]
-	[InlineData("OnGoDitu", "Xuanzhemoshi")]
-	public void SceneButtonLoadsItsScene(string button, string scene)
+	[InlineData(typeof(FanhuiMainUi), "OnCloseScene", "Garage")]
+	[InlineData(typeof(SetCarGarage), "OnCarGarage", "CanCarage")]
+	[InlineData(typeof(SetCarGarage), "OnBack", "Garage")]
+	[InlineData(typeof(SetCarGarage), "OnGoGame", "guankaScene")]
+	[InlineData(typeof(Scene_Hb), "OnHongBao", "HongBao")]
+	[InlineData(typeof(HuaFei), "OnHuaFei", "PlayerChallenge2")]
+	[InlineData(typeof(OnGoDitu), "OnGoDituScene", "Xuanzhemoshi")]
+	public void SceneButtonLoadsItsScene(Type screen, string button, string scene)
 	{
-		Action press = button switch
-		{
-			"FanhuiMainUi" => Make<FanhuiMainUi>().OnCloseScene,
-			"SetCarGarage.OnCarGarage" => Make<SetCarGarage>().OnCarGarage,
-			"SetCarGarage.OnBack" => Make<SetCarGarage>().OnBack,
-			"SetCarGarage.OnGoGame" => Make<SetCarGarage>().OnGoGame,
-			"Scene_Hb" => Make<Scene_Hb>().OnHongBao,
-			"HuaFei" => Make<HuaFei>().OnHuaFei,
-			_ => Make<OnGoDitu>().OnGoDituScene,
-		};
-
-		press();
+		new GameObject(screen.Name).AddComponent(screen).gameObject.SendMessage(button);
 		Engine.Step(0.02f);
 
 		Assert.Equal(scene, Application.loadedLevelName);
