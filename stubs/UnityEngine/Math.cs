@@ -41,6 +41,13 @@ namespace UnityEngine
 		public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
 
 		public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
+
+		// The unsigned angle in degrees between two directions, 0..180.
+		public static float Angle(Vector3 from, Vector3 to)
+		{
+			double cos = Dot(from.normalized, to.normalized);
+			return (float)(Math.Acos(Math.Max(-1.0, Math.Min(1.0, cos))) * 180 / Math.PI);
+		}
 		public static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
 		public static Vector3 Cross(Vector3 a, Vector3 b) { return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
 		public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
