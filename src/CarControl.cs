@@ -31,8 +31,10 @@ public class CarControl : MonoBehaviour
 		float wheelAngle = (_wheelFL._currentWheelAngle + _wheelFR._currentWheelAngle) / 2;
 		transform.rotation = transform.rotation * Quaternion.Euler(0, wheelAngle * _rotateSpeedFactor * Time.deltaTime, 0);
 
-		// A boost that ends lowers the top speed, and the speed drops to it at once.
-		_car._currentSpeed = Mathf.Clamp(_car._currentSpeed + _car._acceleration * Time.deltaTime, 0, _car._maxSpeed);
+		// The acceleration is what a physics step (0.02 s) adds: the 0.15 of a new car takes it from
+		// rest to a top speed of 46 in about 6 s. A boost that ends lowers the top speed, and the
+		// speed drops to it at once.
+		_car._currentSpeed = Mathf.Clamp(_car._currentSpeed + _car._acceleration, 0, _car._maxSpeed);
 		transform.position = transform.position + transform.forward * (_car._currentSpeed * Time.deltaTime);
 
 		Drift();
