@@ -37,6 +37,8 @@ namespace UnityEngine
 		public static Action<string> SceneLoaded;
 
 		const int WiredArrayLength = 5;
+		// Frames of 0.02 s add up to a little less than whole seconds in float: a wait due within this is due.
+		const float Tolerance = 0.0001f;
 
 		internal static IEnumerable<GameObject> SceneObjects()
 		{
@@ -117,7 +119,7 @@ namespace UnityEngine
 		public static void Run(float seconds)
 		{
 			float end = Time.unscaledTime + seconds;
-			while (Time.unscaledTime < end - 0.0001f)
+			while (Time.unscaledTime < end - Tolerance)
 				Step(Math.Min(0.02f, end - Time.unscaledTime));
 		}
 
@@ -191,7 +193,7 @@ namespace UnityEngine
 					invokes.Remove(call);
 					continue;
 				}
-				if (call.due > Time.time)
+				if (call.due > Time.time + Tolerance)
 					continue;
 				if (call.rate > 0)
 					call.due += call.rate;
@@ -228,7 +230,7 @@ namespace UnityEngine
 				return www.isDone;
 			if (c.waitFor is Coroutine other)
 				return other.done;
-			return Time.frameCount >= c.readyFrame && Time.time >= c.waitUntil;
+			return Time.frameCount >= c.readyFrame && Time.time + Tolerance >= c.waitUntil;
 		}
 
 		// Runs the coroutine to its next yield and notes what it waits on.

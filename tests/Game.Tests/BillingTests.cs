@@ -57,6 +57,7 @@ public class BillingTests : GameTest
 	[InlineData(typeof(Chongzhi), "Ontanchuang", "011", "010")]
 	[InlineData(typeof(JiangLiGuanka), "OnQueDing", "008", "009")]
 	[InlineData(typeof(BaoYueBuy), "BuyBaoYue", null, "012")]
+	[InlineData(typeof(ItemDaLiBao), "BuyLibao", "002", "008")]
 	public void OrderButtonPlacesItsOrderWhichStaysUnpaid(Type screen, string button, string umengEvent, string order)
 	{
 		Player player = Player.GetInstance();
@@ -73,6 +74,41 @@ public class BillingTests : GameTest
 			Assert.Contains("Umeng event " + umengEvent, Log);
 		NothingGranted();
 		Assert.Equal(1, player.award_2);
+	}
+
+	[Theory]
+	[InlineData(1, "001", "002")]
+	[InlineData(2, "002", "008")]
+	[InlineData(3, "003", "003")]
+	[InlineData(4, "009", "011")]
+	[InlineData(5, "010", "001")]
+	public void GiftHallBuysThePressedPackByItsOrder(int pack, string umengEvent, string order)
+	{
+		LBHJ_Buy buy = Make<LBHJ_Buy>();
+		Make<LB_Butoon>().SendMessage("OnButton_" + pack);
+
+		buy.OnBuyLB();
+
+		Assert.Contains("Umeng event " + umengEvent, Log);
+		Assert.Contains("Android order " + order + ": unpaid", Log);
+		NothingGranted();
+	}
+
+	[Fact]
+	public void ItemPackCallbackGrantsTenOfEachAndResumesTheGame()
+	{
+		Application.LoadLevel("Garage");
+		Engine.Step(0.02f);
+		SDK_ItemSpree pack = Make<SDK_ItemSpree>();
+		Time.timeScale = 0;
+
+		pack.OnItemSpree("true");
+
+		Assert.Equal(10, Player.GetInstance()._Missile);
+		Assert.Equal("10", pack.danqi.text);
+		Assert.Equal(new Vector3(0, 22000, 0), pack.huodong.transform.localPosition);
+		Assert.Equal(1, Time.timeScale);
+		Assert.Contains("Umeng pay 10 不知道 item 002 x1 at 10", Log);
 	}
 
 	[Fact]
