@@ -159,10 +159,8 @@ public class IntensifyInit : MonoBehaviour {
             
            
 
-            // LV_1 shows the nMaxjiasu level and LV_2 the nJiasu level. Row 1 of the bars follows
-            // the same order, while Label_Now_1/2 use the opposite order (nJiasu first).
-            LV_1.text = mPlayer._Car1.nItemLevel_Maxjiasu.ToString();
-            LV_2.text = mPlayer._Car1.nItemLevel_jiasu.ToString();
+            LV_1.text = mPlayer._Car1.nItemLevel_jiasu.ToString();
+            LV_2.text = mPlayer._Car1.nItemLevel_Maxjiasu.ToString();
             LV_3.text = mPlayer._Car1.nItemLevel_danqi.ToString();
             LV_4.text = mPlayer._Car1.nItemLevel_daodan.ToString();
            
@@ -322,12 +320,12 @@ public class IntensifyInit : MonoBehaviour {
 
             // Bars 5–8 repeat bars 1–4 with the same fractions. The scale is on x only, so each
             // sprite's pivot decides which end stays fixed.
-            _tiao1.transform.localScale = new Vector3(_One,1,1);
-			_tiao2.transform.localScale = new Vector3(_Two,1,1);
+            _tiao1.transform.localScale = new Vector3(_Two,1,1);
+			_tiao2.transform.localScale = new Vector3(_One,1,1);
 			_tiao3.transform.localScale = new Vector3(_Three,1,1);
 			_tiao4.transform.localScale = new Vector3(_Four,1,1);
-			_tiao5.transform.localScale = new Vector3(_One,1,1);
-			_tiao6.transform.localScale = new Vector3(_Two,1,1);
+			_tiao5.transform.localScale = new Vector3(_Two,1,1);
+			_tiao6.transform.localScale = new Vector3(_One,1,1);
 			_tiao7.transform.localScale = new Vector3(_Three,1,1);
 			_tiao8.transform.localScale = new Vector3(_Four,1,1);
 
@@ -350,8 +348,8 @@ public class IntensifyInit : MonoBehaviour {
 
       
 
-            LV_1.text = mPlayer._Car2.nItemLevel_Maxjiasu.ToString();
-            LV_2.text = mPlayer._Car2.nItemLevel_jiasu.ToString();
+            LV_1.text = mPlayer._Car2.nItemLevel_jiasu.ToString();
+            LV_2.text = mPlayer._Car2.nItemLevel_Maxjiasu.ToString();
             LV_3.text = mPlayer._Car2.nItemLevel_danqi.ToString();
             LV_4.text = mPlayer._Car2.nItemLevel_daodan.ToString();
 
@@ -486,12 +484,12 @@ public class IntensifyInit : MonoBehaviour {
             daodan_gold.text = ((int)db).ToString();
 
 
-            _tiao1.transform.localScale = new Vector3(_One, 1, 1);
-            _tiao2.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao1.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao2.transform.localScale = new Vector3(_One, 1, 1);
             _tiao3.transform.localScale = new Vector3(_Three, 1, 1);
             _tiao4.transform.localScale = new Vector3(_Four, 1, 1);
-            _tiao5.transform.localScale = new Vector3(_One, 1, 1);
-            _tiao6.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao5.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao6.transform.localScale = new Vector3(_One, 1, 1);
             _tiao7.transform.localScale = new Vector3(_Three, 1, 1);
             _tiao8.transform.localScale = new Vector3(_Four, 1, 1);
 
@@ -510,8 +508,8 @@ public class IntensifyInit : MonoBehaviour {
 
 
 
-            LV_1.text = mPlayer._Car3.nItemLevel_Maxjiasu.ToString();
-            LV_2.text = mPlayer._Car3.nItemLevel_jiasu.ToString();
+            LV_1.text = mPlayer._Car3.nItemLevel_jiasu.ToString();
+            LV_2.text = mPlayer._Car3.nItemLevel_Maxjiasu.ToString();
             LV_3.text = mPlayer._Car3.nItemLevel_danqi.ToString();
             LV_4.text = mPlayer._Car3.nItemLevel_daodan.ToString();
 
@@ -646,12 +644,12 @@ public class IntensifyInit : MonoBehaviour {
             daodan_gold.text = ((int)db).ToString();
 
 
-            _tiao1.transform.localScale = new Vector3(_One, 1, 1);
-            _tiao2.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao1.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao2.transform.localScale = new Vector3(_One, 1, 1);
             _tiao3.transform.localScale = new Vector3(_Three, 1, 1);
             _tiao4.transform.localScale = new Vector3(_Four, 1, 1);
-            _tiao5.transform.localScale = new Vector3(_One, 1, 1);
-            _tiao6.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao5.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao6.transform.localScale = new Vector3(_One, 1, 1);
             _tiao7.transform.localScale = new Vector3(_Three, 1, 1);
             _tiao8.transform.localScale = new Vector3(_Four, 1, 1);
 
@@ -670,8 +668,8 @@ public class IntensifyInit : MonoBehaviour {
 
 
 
-            LV_1.text = mPlayer._Car4.nItemLevel_Maxjiasu.ToString();
-            LV_2.text = mPlayer._Car4.nItemLevel_jiasu.ToString();
+            LV_1.text = mPlayer._Car4.nItemLevel_jiasu.ToString();
+            LV_2.text = mPlayer._Car4.nItemLevel_Maxjiasu.ToString();
             LV_3.text = mPlayer._Car4.nItemLevel_danqi.ToString();
             LV_4.text = mPlayer._Car4.nItemLevel_daodan.ToString();
            
@@ -806,12 +804,12 @@ public class IntensifyInit : MonoBehaviour {
             daodan_gold.text = ((int)db).ToString();
 
 
-            _tiao1.transform.localScale = new Vector3(_One, 1, 1);
-            _tiao2.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao1.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao2.transform.localScale = new Vector3(_One, 1, 1);
             _tiao3.transform.localScale = new Vector3(_Three, 1, 1);
             _tiao4.transform.localScale = new Vector3(_Four, 1, 1);
-            _tiao5.transform.localScale = new Vector3(_One, 1, 1);
-            _tiao6.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao5.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao6.transform.localScale = new Vector3(_One, 1, 1);
             _tiao7.transform.localScale = new Vector3(_Three, 1, 1);
             _tiao8.transform.localScale = new Vector3(_Four, 1, 1);
 
@@ -829,8 +827,8 @@ public class IntensifyInit : MonoBehaviour {
 
             
 
-            LV_1.text = mPlayer._Car5.nItemLevel_Maxjiasu.ToString();
-            LV_2.text = mPlayer._Car5.nItemLevel_jiasu.ToString();
+            LV_1.text = mPlayer._Car5.nItemLevel_jiasu.ToString();
+            LV_2.text = mPlayer._Car5.nItemLevel_Maxjiasu.ToString();
             LV_3.text = mPlayer._Car5.nItemLevel_danqi.ToString();
             LV_4.text = mPlayer._Car5.nItemLevel_daodan.ToString();
 
@@ -964,12 +962,12 @@ public class IntensifyInit : MonoBehaviour {
             daodan_gold.text = ((int)db).ToString();
 
 
-            _tiao1.transform.localScale = new Vector3(_One, 1, 1);
-            _tiao2.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao1.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao2.transform.localScale = new Vector3(_One, 1, 1);
             _tiao3.transform.localScale = new Vector3(_Three, 1, 1);
             _tiao4.transform.localScale = new Vector3(_Four, 1, 1);
-            _tiao5.transform.localScale = new Vector3(_One, 1, 1);
-            _tiao6.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao5.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao6.transform.localScale = new Vector3(_One, 1, 1);
             _tiao7.transform.localScale = new Vector3(_Three, 1, 1);
             _tiao8.transform.localScale = new Vector3(_Four, 1, 1);
 
@@ -986,8 +984,8 @@ public class IntensifyInit : MonoBehaviour {
         {
 
 
-            LV_1.text = mPlayer._Car6.nItemLevel_Maxjiasu.ToString();
-            LV_2.text = mPlayer._Car6.nItemLevel_jiasu.ToString();
+            LV_1.text = mPlayer._Car6.nItemLevel_jiasu.ToString();
+            LV_2.text = mPlayer._Car6.nItemLevel_Maxjiasu.ToString();
             LV_3.text = mPlayer._Car6.nItemLevel_danqi.ToString();
             LV_4.text = mPlayer._Car6.nItemLevel_daodan.ToString();
 
@@ -1121,12 +1119,12 @@ public class IntensifyInit : MonoBehaviour {
             daodan_gold.text = ((int)db).ToString();
 
 
-            _tiao1.transform.localScale = new Vector3(_One, 1, 1);
-            _tiao2.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao1.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao2.transform.localScale = new Vector3(_One, 1, 1);
             _tiao3.transform.localScale = new Vector3(_Three, 1, 1);
             _tiao4.transform.localScale = new Vector3(_Four, 1, 1);
-            _tiao5.transform.localScale = new Vector3(_One, 1, 1);
-            _tiao6.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao5.transform.localScale = new Vector3(_Two, 1, 1);
+            _tiao6.transform.localScale = new Vector3(_One, 1, 1);
             _tiao7.transform.localScale = new Vector3(_Three, 1, 1);
             _tiao8.transform.localScale = new Vector3(_Four, 1, 1);
 

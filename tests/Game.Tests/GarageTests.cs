@@ -243,6 +243,7 @@ public class GarageTests : GameTest
 	public void UpgradeScreenOpensWithTheCarsFigures()
 	{
 		Player player = CarWithGold(1003, 777);
+		player._Car3.nItemLevel_Maxjiasu = 4;
 		player._Car3.nItemLevel_danqi = 2;
 		player._Car3.nItemLevel_daodan = 3;
 		IntensifyInit screen = Make<IntensifyInit>();
@@ -250,6 +251,11 @@ public class GarageTests : GameTest
 
 		Assert.Equal("777", screen._gold.text);
 		Assert.Equal("logo_hummer", screen._biaoti.spriteName);
+		// Row 1 is acceleration and row 2 top speed, as JiaSuDu and ZuiGaoSu write them.
+		Assert.Equal("1", screen.LV_1.text);
+		Assert.Equal("4", screen.LV_2.text);
+		Assert.Equal(player._Car3.nJiasu / 0.4f, screen._tiao5.transform.localScale.x, 4);
+		Assert.Equal(290 / 700f, screen._tiao2.transform.localScale.x, 4);
 		Assert.Equal("2", screen.LV_3.text);
 		Assert.Equal("3", screen.LV_4.text);
 		Assert.Equal("1500", screen.jiasu_gold.text);
