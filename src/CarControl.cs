@@ -67,12 +67,17 @@ public class CarControl : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Starts or ends the drift and its tyre sound (a rival's sound is off). The camera is left to
-	/// the caller.
+	/// Starts or ends the drift, its back lights and its tyre sound (a rival's sound is off). The
+	/// camera is left to the caller.
 	/// </summary>
 	public void SetDirft(bool value)
 	{
 		_isDrift = value;
+		EffectBackLight backLight = GetComponent<EffectBackLight>();
+		if (value)
+			backLight.TurnOn();
+		else
+			backLight.TurnOff();
 		CarAudio carAudio = GetComponent<CarAudio>();
 		if (!carAudio.enabled)
 			return;

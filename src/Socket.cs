@@ -1,6 +1,7 @@
 /*
  * Moves a missile toward a target car, or toward a point 100 units straight ahead when
- * TrackManager finds none, and destroys it once within one unit of that point.
+ * TrackManager finds none; once within one unit of that point it explodes there (Explosion.Boom)
+ * and is destroyed.
  */
 using UnityEngine;
 
@@ -37,6 +38,7 @@ public class Socket : MonoBehaviour
         transform.LookAt(_targetPos);
         if (Vector3.Distance(transform.position, _targetPos) < 1f)
         {
+            GetComponent<Explosion>().Boom();
             DestroyObject(gameObject);
         }
     }

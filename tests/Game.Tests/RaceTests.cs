@@ -22,11 +22,13 @@ public class RaceTests : GameTest
 	}
 
 	// A car prefab: Car, whose [RequireComponent]s bring the rest, front wheels (tyre smoke on the left one), the
-	// nitrogen exhausts, a missile launcher, the "SpeedLine" child with its line, a name label and a collider.
+	// nitrogen exhausts, the back lights, a missile launcher (its missile explodes into a blast), the "SpeedLine"
+	// child with its line, a name label and a collider.
 	static GameObject CarPrefab()
 	{
 		GameObject missile = new GameObject("Missile");
 		missile.AddComponent<Socket>()._speed = 100;
+		missile.AddComponent<Explosion>()._explosionBig = new GameObject("Blast").AddComponent<ExplosionCompeleted>().transform;
 		Engine.AddResource("Missile", missile);
 
 		GameObject car = new GameObject("Car");
@@ -46,6 +48,9 @@ public class RaceTests : GameTest
 		EffectNo2 jet = car.AddComponent<EffectNo2>();
 		jet._leftNo2 = Child(car, "LeftNo2");
 		jet._rightNo2 = Child(car, "RightNo2");
+		EffectBackLight lights = car.AddComponent<EffectBackLight>();
+		lights._leftLight = Child(car, "LeftLight");
+		lights._rightLight = Child(car, "RightLight");
 		car.AddComponent<LaunchSocket>()._socket = missile.transform;
 		Child(car, "Name").AddComponent<UILabel>();
 		car.AddComponent<BoxCollider>();
@@ -228,9 +233,13 @@ public class RaceTests : GameTest
 			last = missile.transform.position;
 			Engine.Step(0.02f);
 		}
-		// Gone within 1 of the aim point, having flown at most 2 since it was last seen.
+		// Gone within 1 of the aim point, having flown at most 2 since it was last seen, leaving its blast there for 3 s.
 		Assert.True(missile == null);
 		Assert.True(Vector3.Distance(last, target) < 3);
+		GameObject blast = GameObject.Find("Blast(Clone)");
+		Assert.True(Vector3.Distance(blast.transform.position, target) < 3);
+		Engine.Run(3.1f);
+		Assert.True(blast == null);
 	}
 
 	[Fact]
@@ -245,8 +254,10 @@ public class RaceTests : GameTest
 		Engine.Run(1);
 		CarControl control = track._PlayerCar.GetComponent<CarControl>();
 		ParticleSystem smoke = track._PlayerCar.GetComponentInChildren<ParticleSystem>();
+		GameObject light = track._PlayerCar.GetComponent<EffectBackLight>()._leftLight;
 		Assert.True(control.IsDrift());
 		Assert.True(smoke.isPlaying);
+		Assert.True(light.activeSelf);
 		Assert.True(ui._driftSprite.gameObject.activeSelf);
 		Assert.True(int.Parse(ui._driftDistance.text) > 5);
 
@@ -254,6 +265,7 @@ public class RaceTests : GameTest
 		Engine.Run(0.1f);
 		Assert.False(control.IsDrift());
 		Assert.False(smoke.isPlaying);
+		Assert.False(light.activeSelf);
 		Assert.False(ui._driftSprite.gameObject.activeSelf);
 		Assert.True(RaceCount.GetInstance().GetDriftMaxDistance() > int.Parse(ui._driftDistance.text));
 	}
@@ -284,18 +296,21 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J31_AWonRacePaysItsGoldTimesTheStarsAndSavesTheStagesStars()
+	public void J31_AWonRacePaysItsCoinsTimesTheStarsAndSavesTheStagesStars()
 	{
 		Player.GetInstance().Nownumber = 0;
 		Track<Rules>(100, 20, 0.1f);
 		Engine.Run(5);
-		track.AddGold(100);
+		Collider player = track._PlayerCar.GetComponent<Collider>();
+		foreach (Collider car in new[] { player, player, Rival(0).GetComponent<Collider>() })
+			Make<JinBi>().gameObject.SendMessage("OnTriggerEnter", car);
+		Assert.Equal("20", ui._totalGoldLabel.text);
 		Engine.Run(10);
 
-		// First place gives 3 stars: 100 coins + 100 x 3.
-		Assert.Equal("100", ui._goldLabel.text);
-		Assert.Equal("300", ui._rewardGoldLabel.text);
-		Assert.Equal("400", ui._totalGoldLabel1.text);
+		// The player's two coins of 10; first place gives 3 stars: 20 + 20 x 3.
+		Assert.Equal("20", ui._goldLabel.text);
+		Assert.Equal("60", ui._rewardGoldLabel.text);
+		Assert.Equal("80", ui._totalGoldLabel1.text);
 		Assert.Equal("no1", ui._cup.spriteName);
 		Assert.Equal("第 1 名", ui._playerRanking.text);
 		Assert.True(ui._star.transform.GetChild(2).gameObject.activeSelf);
@@ -303,7 +318,7 @@ public class RaceTests : GameTest
 		Assert.NotNull(track._PlayerCar.GetComponent<CarAI>());
 		Engine.Reset();
 		Player saved = Player.GetInstance();
-		Assert.Equal(400, saved._gold);
+		Assert.Equal(80, saved._gold);
 		Assert.Equal(3, saved.player_guanka[0].guanka_level);
 		Assert.True(saved.player_guanka[1].guanka_suo);
 	}
