@@ -84,9 +84,9 @@ public class CarAudio : MonoBehaviour
 	// Update is called once per frame
 	void FixedUpdate ()
     {
-        // Pitch goes from 0.1 at rest to 1.1 at top speed, for example 30 of 60 gives 0.6. Only
-        // the low run source exists on a low car, so this line needs CarLevel.Low.
-        _lowEngineRunSource.pitch = _car._currentSpeed / _car._maxSpeed + 0.1f;
+        // Pitch of the run loop goes from 0.1 at rest to 1.1 at top speed, for example 30 of 60
+        // gives 0.6.
+        (_carLevel == CarLevel.Low ? _lowEngineRunSource : _highEngineRunSource).pitch = _car._currentSpeed / _car._maxSpeed + 0.1f;
 	}
 
     /// <summary>
@@ -144,19 +144,37 @@ public class CarAudio : MonoBehaviour
     }
 
     /// <summary>
-    /// These act only on the low run source, so they need a low car.
+    /// These act on the low run source of a low car, or on both loops of a high car.
     /// </summary>
     public void PlayEngine()
     {
-        _lowEngineRunSource.Play();
+        if (_carLevel == CarLevel.Low)
+            _lowEngineRunSource.Play();
+        else
+        {
+            _highEngineIdleSource.Play();
+            _highEngineRunSource.Play();
+        }
     }
     public void PauseEngine()
     {
-        _lowEngineRunSource.Pause();
+        if (_carLevel == CarLevel.Low)
+            _lowEngineRunSource.Pause();
+        else
+        {
+            _highEngineIdleSource.Pause();
+            _highEngineRunSource.Pause();
+        }
     }
     public void StopEngine()
     {
-        _lowEngineRunSource.Stop();
+        if (_carLevel == CarLevel.Low)
+            _lowEngineRunSource.Stop();
+        else
+        {
+            _highEngineIdleSource.Stop();
+            _highEngineRunSource.Stop();
+        }
     }
 
     public void PlayBarricadeCollide(float pitch_ = 1)

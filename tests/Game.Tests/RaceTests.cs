@@ -403,6 +403,22 @@ public class RaceTests : GameTest
 		Assert.Equal(1.1f, engine.pitch, 3);
 	}
 
+	[Fact]
+	public void AHighCarsEngineLoopsRunAndPauseForABoost()
+	{
+		Player.GetInstance().SetItemNum(2, 1);
+		Track<Rules>(1000);
+		track._PlayerCar.GetComponent<CarAudio>()._carLevel = CarAudio.CarLevel.High;
+		Engine.Run(5);
+		AudioSource idle = track._PlayerCar.GetComponent<AudioSource>();
+		Assert.True(idle.isPlaying);
+
+		no2.StartNo2();
+		Assert.False(idle.isPlaying);
+		Engine.Run(4);
+		Assert.True(idle.isPlaying);
+	}
+
 	// The rules the race rests on.
 
 	[Fact]
