@@ -11,20 +11,19 @@ public class InitGuanKa : MonoBehaviour {
 		if(Screen.width >= 1920)
 		{
 			Vector2 bk;
-			// World position x and y are read but written back as localPosition, so the offset
-			// also depends on the parents' transforms.
-			bk.x =Button_kaishi.transform.position.x;
-			bk.y =Button_kaishi.transform.position.y-100;
+			// Local x and y are read and written back, so each widget moves 100 within its parent.
+			bk.x =Button_kaishi.transform.localPosition.x;
+			bk.y =Button_kaishi.transform.localPosition.y-100;
 			Button_kaishi.transform.localPosition =new Vector2(bk.x, bk.y);
 			
 			Vector2 bl;
-			bl.x =Button_libao.transform.position.x;
-			bl.y =Button_libao.transform.position.y-100;
+			bl.x =Button_libao.transform.localPosition.x;
+			bl.y =Button_libao.transform.localPosition.y-100;
 			Button_libao.transform.localPosition =new Vector2(bl.x, bl.y);
 			
 			Vector2 hd;
-			hd.x =_huadongtiao.transform.position.x+100;
-			hd.y =_huadongtiao.transform.position.y;
+			hd.x =_huadongtiao.transform.localPosition.x+100;
+			hd.y =_huadongtiao.transform.localPosition.y;
 			_huadongtiao.transform.localPosition =new Vector2(hd.x, hd.y);
 			
 		}

@@ -81,6 +81,8 @@ namespace UnityEngine
 			Input.touches = new Touch[0];
 			Input.mouseButton = false;
 			Input.mouseX = 0;
+			Screen.width = 1280;
+			Screen.height = 720;
 		}
 
 		public static void Step(float seconds)

@@ -1,7 +1,8 @@
 /*
  * The stage map and a stage's briefing (J18, J19): stars and locks, the page of the furthest open stage, paging by
  * the arrows (HuanYe) and by drag (Move), the stage buttons (ButtonToXinxi), the briefing (DiTuXCInit) and its start
- * (DiTuBreak) through LoadingScene to the track, and the award purchase that stage 5 of a map asks for.
+ * (DiTuBreak) through LoadingScene to the track, the award purchase that stage 5 of a map asks for, and the wide-screen
+ * layout (InitGuanKa).
  */
 using UnityEngine;
 using Xunit;
@@ -42,6 +43,26 @@ public class MapTests : GameTest
 		Assert.Equal(new Vector3(0, -387, 1), map.ye3.transform.localPosition);
 		Assert.Equal(new Vector3(3600, -387, 1), map.ye5.transform.localPosition);
 		Assert.True(player.Code);
+	}
+
+	[Fact]
+	public void AWideScreenMovesTheStartAndPackButtonsDownAndTheSliderRightByAHundred()
+	{
+		Screen.width = 1920;
+		Transform root = new GameObject("UI Root").transform;
+		root.localScale = new Vector3(0.002f, 0.002f, 0.002f);
+		InitGuanKa layout = Make<InitGuanKa>();
+		UISprite[] widgets = { layout.Button_kaishi, layout.Button_libao, layout._huadongtiao };
+		foreach (UISprite widget in widgets) {
+			widget.transform.parent = root;
+			widget.transform.localPosition = new Vector3(200, 100, 0);
+		}
+
+		Engine.Step(0.02f);
+
+		Assert.Equal(new Vector3(200, 0, 0), widgets[0].transform.localPosition);
+		Assert.Equal(new Vector3(200, 0, 0), widgets[1].transform.localPosition);
+		Assert.Equal(new Vector3(300, 100, 0), widgets[2].transform.localPosition);
 	}
 
 	[Fact]
