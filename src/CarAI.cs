@@ -18,8 +18,11 @@ public class CarAI : CarControl
         _carPathRecord = GetComponent<CarPathRecord>();
         _eyes = GetComponentInChildren<CarEyes>();
 
-        // Turns off the CarControl on this object so that only this driver steers it.
-        GetComponent<CarControl>().enabled = false;
+        // Turns off the CarControl on this object so that only this driver steers it; where this
+        // driver is the only one, it stays on.
+        CarControl control = GetComponent<CarControl>();
+        if (control != this)
+            control.enabled = false;
 
         _rotateSpeedFactor = 4;
     }

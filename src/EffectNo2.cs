@@ -66,6 +66,8 @@ public class EffectNo2 : MonoBehaviour
             return;
         }
 
+        // An early stop cancels the pending one, so it cannot cut a later boost short.
+        CancelInvoke("StopNo2");
         _IsJetting = false;
 
         _leftNo2.SetActive(_IsJetting);

@@ -31,8 +31,9 @@ public class HongBao : Gizmoses
 		// This needs TrackManager's player car to carry a CarAudio component.
 		TrackManager.GetInstance()._PlayerCar.GetComponent<CarAudio>().PlayGold(1);
 		
-		// Destroy only takes effect at the end of the frame, so SetHB below still runs. A second
-		// trigger in the same frame could count twice.
+		// Destroy only takes effect at the end of the frame, so SetHB below still runs. Turning the
+		// packet off at once keeps a second trigger in the same frame from counting it twice.
+		gameObject.SetActive(false);
 		Destroy(gameObject);
 		Player.GetInstance().SetHB();
 	}

@@ -22,6 +22,7 @@ public class JinBi : Gizmoses
 	{
 		TrackManager.GetInstance()._PlayerCar.GetComponent<CarAudio>().PlayGold(1);
 		TrackManager.GetInstance().AddGold();
+		gameObject.SetActive(false);
 		Destroy(gameObject);
 	}
 }

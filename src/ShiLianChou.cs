@@ -169,6 +169,7 @@ public class ShiLianChou : MonoBehaviour {
 		_player.SetItemNum(2,danqi_num);
 		if (Car1 == 0) {
 			sprite_car1.transform.localScale = new Vector3(0,0,0);
+			sprite_car2.transform.localScale = new Vector3(0,0,0);
 			
 			NoCar.transform.localScale = new Vector3(1,1,1);
 		}

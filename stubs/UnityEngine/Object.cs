@@ -217,6 +217,11 @@ namespace UnityEngine
 			Engine.invokes.Add(new Engine.Invocation { target = this, method = methodName, due = Time.time + time, rate = repeatRate });
 		}
 
+		public void CancelInvoke(string methodName)
+		{
+			Engine.invokes.RemoveAll(call => ReferenceEquals(call.target, this) && call.method == methodName);
+		}
+
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			Coroutine c = new Coroutine { owner = this };
