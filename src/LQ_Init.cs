@@ -24,7 +24,9 @@ public class LQ_Init : MonoBehaviour {
         p.player_QDPos3 = 3600;
         p.player_QDPos4 = 5400;
 
-        di[p.LQ_day].spriteName = "meiri_2";
+        // Once all 28 days are claimed there is no next day's tile to mark.
+        if (p.LQ_day != 28)
+            di[p.LQ_day].spriteName = "meiri_2";
         for (int i = 0; i < p.LQ_day; i++)
         {
 

@@ -195,8 +195,11 @@ public class TaskTests : GameTest
 		button.jiangli.transform.localPosition = Away;
 
 		button.OnQD();
+		LQ_Init panel = SignIn();
 
 		Assert.Equal(Away, button.jiangli.transform.localPosition);
+		Assert.Equal(Away, panel.jiangli.transform.localPosition);
+		Assert.Equal(Vector3.one, panel.lq[27].transform.localScale);
 	}
 
 	[Fact]
