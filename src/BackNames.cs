@@ -21,9 +21,7 @@ public class BackNames : MonoBehaviour {
 		} else {
 			for (int i = 1; i < 2404; i++) {
 				string data = txt.GetDataByRowAndCol(i,1);
-				bool _bool = str.Contains(data);
-
-					if(_bool){
+					if(str.Contains(data)){
 					print(data + " -- " + str);
 					feifa.transform.localScale = new Vector3(1,1,1);
 					

@@ -36,10 +36,8 @@ public class CarAI : CarControl
         {            
             Vector3 dest = _carPathRecord._destination - transform.position;
             float angle = HelperTools.GetAngle(transform.forward, dest);
-            
-            float currentWheelAngle = angle;
-            _wheelFL._currentWheelAngle = currentWheelAngle;
-            _wheelFR._currentWheelAngle = currentWheelAngle;
+            _wheelFL._currentWheelAngle = angle;
+            _wheelFR._currentWheelAngle = angle;
         }
 
         // Runs after the wheel angle is set so the base step uses this frame's angle.

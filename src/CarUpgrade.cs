@@ -47,10 +47,10 @@ public class CarUpgrade : MonoBehaviour
     /// </summary>
     public void OnCarUpgrade()
     {
-        Player player = Player.GetInstance() as Player;
+        Player player = Player.GetInstance();
 		if(player.IsCharge)
 		{
-			Player player1 = Player.GetInstance() as Player;
+			Player player1 = Player.GetInstance();
 			if(player1.isBuy == "1")
 			{	
 				// The button sprite follows isBuy: "1", "0", or any other value including null.
@@ -183,7 +183,7 @@ public class CarUpgrade : MonoBehaviour
     //---------------------------------------------------------------------
     private void SetShuXing(int ID)
     {
-        Player player = Player.GetInstance() as Player;
+        Player player = Player.GetInstance();
         float jiasu01 = player._NowData._jiasu;
         float maxjiasu01 = player._NowData._Maxjiasu;
         float danqi01 = player._NowData._danqi;
@@ -554,7 +554,7 @@ public class CarUpgrade : MonoBehaviour
     /// </summary>
     private void OnInitAction()
     {
-        Player player = Player.GetInstance() as Player;
+        Player player = Player.GetInstance();
 
         //加速度
 
@@ -612,7 +612,7 @@ public class CarUpgrade : MonoBehaviour
     /// </summary>
     private void GoldLabel()
     {
-        Player player = Player.GetInstance() as Player;
+        Player player = Player.GetInstance();
         CarAttribute date = new CarAttribute();
         date = player.RetuenCarDate();
         //-----------------------------------------

@@ -14,7 +14,7 @@ public class Chongzhi : MonoBehaviour
 
 	public void Ontanchuang()
 	{
-		Player player = Player.GetInstance() as Player;
+		Player player = Player.GetInstance();
 		// When isretard is "true" the order starts after a 1 s delay.
 		if(player.isretard=="true")
 		{

@@ -24,15 +24,15 @@ public class ClosingRankingUI : MonoBehaviour
 		{
 			ClosingRankingData closingRankingData = (ClosingRankingData)_rankingDatas[i];
 			
-			UILabel _driverName = (UILabel)_rankings[i].GetChild(1).GetComponent<UILabel>();
+			UILabel _driverName = _rankings[i].GetChild(1).GetComponent<UILabel>();
 			_driverName.text = closingRankingData._driverName;
-			UILabel _carName = (UILabel)_rankings[i].GetChild(2).GetComponent<UILabel>();
+			UILabel _carName = _rankings[i].GetChild(2).GetComponent<UILabel>();
 			_carName.text = closingRankingData._carName;
-			UILabel _minute = (UILabel)_rankings[i].GetChild(3).GetComponent<UILabel>();
+			UILabel _minute = _rankings[i].GetChild(3).GetComponent<UILabel>();
 			_minute.text = ((int)(closingRankingData._compeleteTime/60)).ToString();
-			UILabel _second = (UILabel)_rankings[i].GetChild(4).GetComponent<UILabel>();
+			UILabel _second = _rankings[i].GetChild(4).GetComponent<UILabel>();
 			_second.text = ((int)(closingRankingData._compeleteTime % 60)).ToString();
-			UILabel _millisecond = (UILabel)_rankings[i].GetChild(5).GetComponent<UILabel>();
+			UILabel _millisecond = _rankings[i].GetChild(5).GetComponent<UILabel>();
 			_millisecond.text = ((int)(closingRankingData._compeleteTime % 60 * 1000)%1000).ToString();
 			_rankings[i].gameObject.SetActive(true);
 		}
@@ -45,15 +45,15 @@ public class ClosingRankingUI : MonoBehaviour
 			
 			Car car = trans.gameObject.GetComponent<Car>();
 			
-			UILabel  _driverName = (UILabel)_rankings[i].GetChild(1).GetComponent<UILabel>();
+			UILabel  _driverName = _rankings[i].GetChild(1).GetComponent<UILabel>();
 			_driverName.text = car._driverName;
-			UILabel _carName = (UILabel)_rankings[i].GetChild(2).GetComponent<UILabel>();
+			UILabel _carName = _rankings[i].GetChild(2).GetComponent<UILabel>();
 			_carName.text = car._carName;
-			UILabel _minute = (UILabel)_rankings[i].GetChild(3).GetComponent<UILabel>();
+			UILabel _minute = _rankings[i].GetChild(3).GetComponent<UILabel>();
 			_minute.text = "__";
-			UILabel _second = (UILabel)_rankings[i].GetChild(4).GetComponent<UILabel>();
+			UILabel _second = _rankings[i].GetChild(4).GetComponent<UILabel>();
 			_second.text = "__";
-			UILabel _millisecond = (UILabel)_rankings[i].GetChild(5).GetComponent<UILabel>();
+			UILabel _millisecond = _rankings[i].GetChild(5).GetComponent<UILabel>();
 			_millisecond.text = "__";
 			
 			_rankings[i].gameObject.SetActive(true);

@@ -144,7 +144,7 @@ public class Danqi : MonoBehaviour
 		print ("base64 = " + base64);
 		// Posting with a WWWForm makes this a POST. Yielding the WWW resumes the coroutine only
 		// after the request finishes or fails.
-		WWW getData =new WWW(this.url,form);  
+		WWW getData =new WWW(url,form);  
 		yield return getData;  
 		
 		if (getData.error != null)

@@ -16,7 +16,7 @@ public class EffectCarSpeedLine : MonoBehaviour {
 	/// Alpha starts at zero so the lines are invisible until speed crosses the threshold.
 	/// </summary>
 	void Start () {
-		Material lineMaterial = this._speedLine.GetComponent<Renderer>().material;
+		Material lineMaterial = _speedLine.GetComponent<Renderer>().material;
 		lineMaterial.SetColor("_TintColor", new Color(lineMaterial.GetColor("_TintColor").r, 
 		 										lineMaterial.GetColor("_TintColor").g, 
 		 										lineMaterial.GetColor("_TintColor").b, 0));
@@ -28,40 +28,40 @@ public class EffectCarSpeedLine : MonoBehaviour {
 	/// </summary>
 	public void ShowFastEffect( float currentSpeed_ , float showSpeed_ , float maxSpeed_ )
 	{      
-		if(this._speedLine != null && !this._speedLine.activeSelf){
-			this._speedLine.gameObject.SetActive( true );
+		if(_speedLine != null && !_speedLine.activeSelf){
+			_speedLine.gameObject.SetActive( true );
 		}
-		if(!this._isPlay && currentSpeed_>showSpeed_){
-			this._isPlay = true;
+		if(!_isPlay && currentSpeed_>showSpeed_){
+			_isPlay = true;
 		}
     
-		if(this._isPlay){
+		if(_isPlay){
 			// Target alpha is the excess speed over maxSpeed_, kept between 0 and 0.5: current
 			// 150, show 100 and max 200 give 0.25. Speeds below the threshold give 0.
-			this.m_CurrentAlpha = Mathf.Clamp((currentSpeed_ - showSpeed_ )/ maxSpeed_,0,0.5f);
+			m_CurrentAlpha = Mathf.Clamp((currentSpeed_ - showSpeed_ )/ maxSpeed_,0,0.5f);
 		}
 	}
 
 	public void StopFastEffect(){
-		this._isPlay = false;
+		_isPlay = false;
 	}
 
 	void Update(){
-		if(this._speedLine == null){
+		if(_speedLine == null){
 			return;
 		}
-		if(!this._speedLine.activeSelf){
+		if(!_speedLine.activeSelf){
 			return;
 		}
 		// Fades in at 5 alpha per second; since the clamp's upper bound is the target, a lower
 		// target drops alpha to it at once.
-		if(this._isPlay){
-			Material lineMaterial = this._speedLine.GetComponent<Renderer>().material;
+		if(_isPlay){
+			Material lineMaterial = _speedLine.GetComponent<Renderer>().material;
 			lineMaterial.SetColor("_TintColor", new Color(lineMaterial.GetColor("_TintColor").r, 
 	 										lineMaterial.GetColor("_TintColor").g, 
-	 										lineMaterial.GetColor("_TintColor").b, Mathf.Clamp(lineMaterial.GetColor("_TintColor").a + Time.deltaTime*5,0,this.m_CurrentAlpha)));
+	 										lineMaterial.GetColor("_TintColor").b, Mathf.Clamp(lineMaterial.GetColor("_TintColor").a + Time.deltaTime*5,0,m_CurrentAlpha)));
 		}else{
-			Material lineMaterial = this._speedLine.GetComponent<Renderer>().material;
+			Material lineMaterial = _speedLine.GetComponent<Renderer>().material;
 			lineMaterial.SetColor("_TintColor", new Color(lineMaterial.GetColor("_TintColor").r, 
 	 										lineMaterial.GetColor("_TintColor").g, 
 	 										lineMaterial.GetColor("_TintColor").b, Mathf.Clamp(lineMaterial.GetColor("_TintColor").a - Time.deltaTime*5,0,1)));
@@ -69,7 +69,7 @@ public class EffectCarSpeedLine : MonoBehaviour {
 			// Below 0.01 the object is switched off, so Update returns early until ShowFastEffect
 			// activates it again.
 			if(lineMaterial.GetColor("_TintColor").a <=0.01f){
-				this._speedLine.SetActive(false);
+				_speedLine.SetActive(false);
 			}
 		}
 	}

@@ -526,7 +526,7 @@ public class GenghuanCar : MonoBehaviour
 	/// </summary>
 	public void OnZhuoButton ()
 	{
-		this.Invoke ("OnInitAction", 0.2f);
+		Invoke ("OnInitAction", 0.2f);
 		
 		GameDataManager _GameDataManager = gameObject.GetComponent<GameDataManager> ();
 		_GameDataManager.Load ();
@@ -703,7 +703,7 @@ public class GenghuanCar : MonoBehaviour
 	/// </summary>
 	public void OnYouButton ()
 	{
-		this.Invoke ("OnInitAction", 0.2f);
+		Invoke ("OnInitAction", 0.2f);
 		GameDataManager _GameDataManager = gameObject.GetComponent<GameDataManager> ();
 		
 		_GameDataManager.Load ();

@@ -22,7 +22,7 @@ public class JiaSuDu : MonoBehaviour {
 	
 	public string toBase64(byte[] binBuffer)
 	{
-		int nSize2 = (int)System.Math.Ceiling((float)binBuffer.Length / 3.0) * 4;
+		int nSize2 = (int)System.Math.Ceiling(binBuffer.Length / 3.0) * 4;
             char[] chrBuffer = new char[nSize2];
             System.Convert.ToBase64CharArray(binBuffer, 0, binBuffer.Length, chrBuffer, 0);
             string strResult = new string(chrBuffer);

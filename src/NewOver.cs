@@ -10,8 +10,8 @@ public class NewOver : MonoBehaviour
 		Player player = Player.GetInstance();
 		if(player.XS == "true")
 		{
-			this.panel2.transform.localScale = new Vector3(0f,0f,0f);
-			this.panel.transform.localPosition = new Vector3(0f,0f,0f);
+			panel2.transform.localScale = new Vector3(0f,0f,0f);
+			panel.transform.localPosition = new Vector3(0f,0f,0f);
 		}
 		else
 		{

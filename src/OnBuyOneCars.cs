@@ -22,13 +22,13 @@ public class OnBuyOneCars : MonoBehaviour {
 			if(flags==true)
 			{
 				mPlayer.SetCarBool(1002);
-				this._suo.transform.localScale = new Vector3(0f,0f,0f);
-				this._xuanzeditu.transform.localScale = new Vector3(1f,1f,1f);
-				this._goumaiCar.transform.localScale = new Vector3(0f,0f,0f);
-				this.Ok_gaizhuang.transform.localScale = new Vector3(1f,1f,1f);
-				this.No_gaizhuang.transform.localScale = new Vector3(0f,0f,0f);
+				_suo.transform.localScale = new Vector3(0f,0f,0f);
+				_xuanzeditu.transform.localScale = new Vector3(1f,1f,1f);
+				_goumaiCar.transform.localScale = new Vector3(0f,0f,0f);
+				Ok_gaizhuang.transform.localScale = new Vector3(1f,1f,1f);
+				No_gaizhuang.transform.localScale = new Vector3(0f,0f,0f);
 
-				this.gold.text=mPlayer._gold.ToString();
+				gold.text=mPlayer._gold.ToString();
 			}else
 			{
             Player mm = Player.GetInstance();
@@ -66,13 +66,13 @@ public class OnBuyOneCars : MonoBehaviour {
 			{
 				mPlayer.SetCarBool(1003);
 								
-				this._suo.transform.localScale = new Vector3(0f,0f,0f);
-				this._xuanzeditu.transform.localScale = new Vector3(1f,1f,1f);
-				this._goumaiCar.transform.localScale = new Vector3(0f,0f,0f);
-				this.Ok_gaizhuang.transform.localScale = new Vector3(1f,1f,1f);
-				this.No_gaizhuang.transform.localScale = new Vector3(0f,0f,0f);
+				_suo.transform.localScale = new Vector3(0f,0f,0f);
+				_xuanzeditu.transform.localScale = new Vector3(1f,1f,1f);
+				_goumaiCar.transform.localScale = new Vector3(0f,0f,0f);
+				Ok_gaizhuang.transform.localScale = new Vector3(1f,1f,1f);
+				No_gaizhuang.transform.localScale = new Vector3(0f,0f,0f);
 
-				this.gold.text=mPlayer._gold.ToString();
+				gold.text=mPlayer._gold.ToString();
 			}else
 			{
             Player mm = Player.GetInstance();
@@ -109,13 +109,13 @@ public class OnBuyOneCars : MonoBehaviour {
 			{
 				mPlayer.SetCarBool(1004);
 				
-				this._suo.transform.localScale = new Vector3(0f,0f,0f);
-				this._xuanzeditu.transform.localScale = new Vector3(1f,1f,1f);
-				this._goumaiCar.transform.localScale = new Vector3(0f,0f,0f);
-				this.Ok_gaizhuang.transform.localScale = new Vector3(1f,1f,1f);
-				this.No_gaizhuang.transform.localScale = new Vector3(0f,0f,0f);
+				_suo.transform.localScale = new Vector3(0f,0f,0f);
+				_xuanzeditu.transform.localScale = new Vector3(1f,1f,1f);
+				_goumaiCar.transform.localScale = new Vector3(0f,0f,0f);
+				Ok_gaizhuang.transform.localScale = new Vector3(1f,1f,1f);
+				No_gaizhuang.transform.localScale = new Vector3(0f,0f,0f);
 
-				this.gold.text=mPlayer._gold.ToString();
+				gold.text=mPlayer._gold.ToString();
 			}else
 			{
             Player mm = Player.GetInstance();
@@ -154,13 +154,13 @@ public class OnBuyOneCars : MonoBehaviour {
 			{
 				mPlayer.SetCarBool(1005);
 				
-				this._suo.transform.localScale = new Vector3(0f,0f,0f);
-				this._xuanzeditu.transform.localScale = new Vector3(1f,1f,1f);
-				this._goumaiCar.transform.localScale = new Vector3(0f,0f,0f);
-				this.Ok_gaizhuang.transform.localScale = new Vector3(1f,1f,1f);
-				this.No_gaizhuang.transform.localScale = new Vector3(0f,0f,0f);
+				_suo.transform.localScale = new Vector3(0f,0f,0f);
+				_xuanzeditu.transform.localScale = new Vector3(1f,1f,1f);
+				_goumaiCar.transform.localScale = new Vector3(0f,0f,0f);
+				Ok_gaizhuang.transform.localScale = new Vector3(1f,1f,1f);
+				No_gaizhuang.transform.localScale = new Vector3(0f,0f,0f);
 
-				this.gold.text=mPlayer._gold.ToString();
+				gold.text=mPlayer._gold.ToString();
 			}else
 			{
             Player mm = Player.GetInstance();
@@ -199,13 +199,13 @@ public class OnBuyOneCars : MonoBehaviour {
 				mPlayer.SetCarBool(1006);
 				
 				
-				this._suo.transform.localScale = new Vector3(0f,0f,0f);
-				this._xuanzeditu.transform.localScale = new Vector3(1f,1f,1f);
-				this._goumaiCar.transform.localScale = new Vector3(0f,0f,0f);
-				this.Ok_gaizhuang.transform.localScale = new Vector3(1f,1f,1f);
-				this.No_gaizhuang.transform.localScale = new Vector3(0f,0f,0f);
+				_suo.transform.localScale = new Vector3(0f,0f,0f);
+				_xuanzeditu.transform.localScale = new Vector3(1f,1f,1f);
+				_goumaiCar.transform.localScale = new Vector3(0f,0f,0f);
+				Ok_gaizhuang.transform.localScale = new Vector3(1f,1f,1f);
+				No_gaizhuang.transform.localScale = new Vector3(0f,0f,0f);
 
-				this.gold.text=mPlayer._gold.ToString();
+				gold.text=mPlayer._gold.ToString();
 			}else
 			{
             Player mm = Player.GetInstance();

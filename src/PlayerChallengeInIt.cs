@@ -117,7 +117,6 @@ if(mApp.isshow=="true"){
 			int MyLevel2 = 0;
 			int MyLevel3 = 0;
 			int MyLevel4 = 0;
-			int MyLevel5 = 0;
 			if(PlayerID == 1001)
 			{
 				// MaxLevel is the player's Maxjiasu item level only. Further down it scales every

@@ -219,7 +219,7 @@ public class RaceUI : MonoBehaviour
 		
 		for( int i=0; i<starLevel_ ; ++i )
 		{
-			((Transform)_star.transform.GetChild(i)).gameObject.SetActive(true);
+			_star.transform.GetChild(i).gameObject.SetActive(true);
 		}
 		
 		if( starLevel_ > 0 )

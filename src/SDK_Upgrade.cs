@@ -69,7 +69,7 @@ public class SDK_Upgrade : MonoBehaviour {
 		panel2.transform.localPosition = new Vector3 (0, 8000, 0);
 		Player player = Player.GetInstance ();
 		if(player.Id == 1001){
-			base.Invoke("OnInitAction",0.2f);
+			Invoke("OnInitAction",0.2f);
 			player.Upgrade(1001);
 			SetShuXing(1001);
 			GoldLabel();
@@ -83,7 +83,7 @@ public class SDK_Upgrade : MonoBehaviour {
 			daodan_gold.text = ((int)daodan1).ToString();
 		}
 		 else if(player.Id == 1002){
-			base.Invoke("OnInitAction",0.2f);
+			Invoke("OnInitAction",0.2f);
 			player.Upgrade(1002);
 			SetShuXing(1002);
 			GoldLabel();
@@ -97,7 +97,7 @@ public class SDK_Upgrade : MonoBehaviour {
 			daodan_gold.text = ((int)daodan2).ToString();
 		}
 		else if(player.Id == 1003){
-			base.Invoke("OnInitAction",0.2f);
+			Invoke("OnInitAction",0.2f);
 			player.Upgrade(1003);
 			SetShuXing(1003);
 			GoldLabel();
@@ -111,7 +111,7 @@ public class SDK_Upgrade : MonoBehaviour {
 			daodan_gold.text = ((int)daodan3).ToString();
 		}
 		else if(player.Id == 1004){
-			base.Invoke("OnInitAction",0.2f);
+			Invoke("OnInitAction",0.2f);
 			player.Upgrade(1004);
 			SetShuXing(1004);
 			GoldLabel();
@@ -125,7 +125,7 @@ public class SDK_Upgrade : MonoBehaviour {
 			daodan_gold.text = ((int)daodan4).ToString();
 		}
 		else if(player.Id == 1005){
-			base.Invoke("OnInitAction",0.2f);
+			Invoke("OnInitAction",0.2f);
 			player.Upgrade(1005);
 			SetShuXing(1005);
 			GoldLabel();
@@ -139,7 +139,7 @@ public class SDK_Upgrade : MonoBehaviour {
 			daodan_gold.text = ((int)daodan5).ToString();
 		}
 		else if(player.Id == 1006){
-			base.Invoke("OnInitAction",0.2f);
+			Invoke("OnInitAction",0.2f);
 			player.Upgrade(1006);
 			SetShuXing(1006);
 			GoldLabel();
@@ -430,8 +430,7 @@ public class SDK_Upgrade : MonoBehaviour {
 	}
 	void GoldLabel(){
 		Player player = Player.GetInstance ();
-		CarAttribute car = new CarAttribute ();
-		car = player.RetuenCarDate ();
+		CarAttribute car = player.RetuenCarDate ();
 		LV_1.text = car.nItemLevel_jiasu.ToString();
 		LV_2.text = car.nItemLevel_Maxjiasu.ToString();
 		LV_3.text = car.nItemLevel_danqi.ToString();

@@ -22,7 +22,7 @@ public class ShiLianChou : MonoBehaviour {
 
 	public string toBase64(byte[] binBuffer)
 	{
-		int num = (int)Math.Ceiling ((double)binBuffer.Length / 3d) * 4;
+		int num = (int)Math.Ceiling (binBuffer.Length / 3d) * 4;
 		char[] chars = new char[num];
 		Convert.ToBase64CharArray (binBuffer, 0, binBuffer.Length, chars, 0);
 		string result = new string (chars);

@@ -113,18 +113,18 @@ public class SocketUI : MonoBehaviour
 
 	void Start ()
 	{
-		this._count = 0;
-		this.RefreshSocket ();
+		_count = 0;
+		RefreshSocket ();
 	}
 
 	public void LaunchSocket ()
 	{
-		if (this._count > 0) {
+		if (_count > 0) {
 			TrackManager.GetInstance ()._PlayerCar.GetComponent<LaunchSocket> ().Launch ();
 			TrackManager.GetInstance ().GetComponent<RaceCount> ().UseMissileCount++;
-			this._count--;
+			_count--;
 			Player.GetInstance ().UseMissileNum ();
-			this.Show ();
+			Show ();
 		} else {
 			
 			
@@ -147,14 +147,14 @@ public class SocketUI : MonoBehaviour
 			
 			
 			if (player.isshow == "true") {
-				this._buyPanel.transform.localPosition = new Vector3 (0f, 0f, 0f);
+				_buyPanel.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				
 				
 			}
 			else
 			{
 				sp10.spriteName="libao_10_1";
-				this._buyPanel.transform.localPosition = new Vector3 (0f, 0f, 0f);
+				_buyPanel.transform.localPosition = new Vector3 (0f, 0f, 0f);
 			}
 			
 			
@@ -170,17 +170,17 @@ public class SocketUI : MonoBehaviour
 
 	private void Show ()
 	{
-		this._num.text = this._count.ToString ();
+		_num.text = _count.ToString ();
 	}
 
 	public void AddSocket (int num_ = 10)
 	{
-		this._count += num_;
-		this.Show ();
+		_count += num_;
+		Show ();
 	}
 
 	public void RefreshSocket ()
 	{
-		this.AddSocket (Player.GetInstance ()._Missile);
+		AddSocket (Player.GetInstance ()._Missile);
 	}
 }

@@ -7,6 +7,6 @@ public class TeachNo2UI : MonoBehaviour
 	private void OnEnable ()
 	{
 		GameObject.Find ("Button_Socket").GetComponent<UIButton> ().enabled=false;
-		this._no2.AddNo2 (10);
+		_no2.AddNo2 (10);
 	}
 }

@@ -6,8 +6,8 @@ public class TeachSocketUI : MonoBehaviour
 
 	private void OnEnable ()
 	{
-		this._socket.gameObject.GetComponent<UIButton>().enabled=true;
+		_socket.gameObject.GetComponent<UIButton>().enabled=true;
 		GameObject.Find ("Button_No2").GetComponent<UIButton> ().enabled=false;
-		this._socket.AddSocket (10);
+		_socket.AddSocket (10);
 	}
 }
