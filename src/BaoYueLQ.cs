@@ -21,9 +21,9 @@ public class BaoYueLQ : MonoBehaviour {
 		// Labels are refreshed from the player after the reward so they show the new totals.
 		gold.text = player._gold.ToString();
 		
-        int stoneNum=player._Missile;
-        _daodan.text = stoneNum.ToString();
-        int iceNum=player._Nitrogen;
-        _danqi.text = iceNum.ToString();
+        int daodanNum=player._Missile;
+        _daodan.text = daodanNum.ToString();
+        int danqiNum=player._Nitrogen;
+        _danqi.text = danqiNum.ToString();
 	}
 }

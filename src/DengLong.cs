@@ -10,8 +10,8 @@ public class DengLong : Gizmoses
 
 	void OnTriggerEnter(Collider colliderInfo)
 	{
-		string tag = LayerMask.LayerToName(colliderInfo.gameObject.layer);
-		switch (tag)
+		string layer = LayerMask.LayerToName(colliderInfo.gameObject.layer);
+		switch (layer)
 		{
 		case "Player":
 			OnHandlePlayerTriggerEnter();
@@ -31,5 +31,5 @@ public class DengLong : Gizmoses
 	}
 
 
-	private static  Dictionary<string,int> bv;
+	private static  Dictionary<string,int> m_layerMapping;
 }

@@ -818,35 +818,35 @@ public class Fanpan : MonoBehaviour {
 	string getItemName(int Item_id)
 	{
 		Player player = Player.GetInstance();
-		string url = null;
+		string spriteName = null;
 		
 		// Each vehicle branch pairs one sprite name with one SetCarBool value, so a slot's image
 		// and its credit change together only if both lines change.
 		if (Item_id == 1)
 		{
 			
-			url = "luck_1";
+			spriteName = "luck_1";
 			
 			player.SetCarBool(1006);
 		}
 		else if (Item_id == 2)
 		{
 			
-			url = "luck_2";
+			spriteName = "luck_2";
 			
 			player.SetCarBool(1005);
 		}
 		else if (Item_id == 3)
 		{
 			
-			url = "luck_3";
+			spriteName = "luck_3";
 			
 			player.SetCarBool(1004);
 		}
 		else if (Item_id == 4)
 		{
 			
-			url = "luck_4";
+			spriteName = "luck_4";
 			
 			
 			player.SetCarBool(1003);
@@ -854,7 +854,7 @@ public class Fanpan : MonoBehaviour {
 		else if (Item_id == 5)
 		{
 			
-			url = "luck_8";
+			spriteName = "luck_8";
 			
 			player.SetCarBool(1002);
 			
@@ -864,20 +864,20 @@ public class Fanpan : MonoBehaviour {
 			
 			// Item prizes: the first SetItemNum argument differs between IDs 6 and 7, and the
 			// second is always 1.
-			url = "luck_7";
+			spriteName = "luck_7";
 			
 			player.SetItemNum(2,1);
 		}
 		else if (Item_id == 7)
 		{
 			
-			url = "luck_6";
+			spriteName = "luck_6";
 			
 			player.SetItemNum(1,1);
 		}
 		else if (Item_id == 8)
 		{
-			url = "14";
+			spriteName = "14";
 			
 			player.AddGold(8888);
 			// The label is rewritten from player._gold after AddGold, so it shows the new total
@@ -886,13 +886,13 @@ public class Fanpan : MonoBehaviour {
 		}
 		else if (Item_id == 9)
 		{
-			url = "13";
+			spriteName = "13";
 			player.AddGold(6666);
 			gold.text = player._gold.ToString();
 		}
 		else if (Item_id == 10)
 		{
-			url = "12";
+			spriteName = "12";
 			
 			player.AddGold(3000);
 			gold.text = player._gold.ToString();
@@ -900,20 +900,20 @@ public class Fanpan : MonoBehaviour {
 		else if (Item_id == 11)
 		{
 			
-			url = "11";
+			spriteName = "11";
 			player.AddGold(1000);
 			gold.text = player._gold.ToString();
 		}
 		else if (Item_id == 12)
 		{
-			url = "10";
+			spriteName = "10";
 			player.AddGold(500);
 			gold.text = player._gold.ToString();
 		}
 		
 		
 		// null here means the ID was not 1 to 12 and nothing was credited.
-		return url;
+		return spriteName;
 	}
 
 	/// <summary>

@@ -18,8 +18,8 @@ public class OnBuyOneCars : MonoBehaviour {
 		
 	if(mPlayer.Id == 1002)
 		{
-			bool flags = mPlayer.UseGold(60000);
-			if(flags==true)
+			bool isPay = mPlayer.UseGold(60000);
+			if(isPay==true)
 			{
 				mPlayer.SetCarBool(1002);
 				_suo.transform.localScale = new Vector3(0f,0f,0f);
@@ -61,8 +61,8 @@ public class OnBuyOneCars : MonoBehaviour {
 		}
 		else if(mPlayer.Id == 1003)
 		{
-			bool flagsssss = mPlayer.UseGold(120000);
-			if( flagsssss==true)
+			bool isPay = mPlayer.UseGold(120000);
+			if( isPay==true)
 			{
 				mPlayer.SetCarBool(1003);
 								
@@ -104,8 +104,8 @@ public class OnBuyOneCars : MonoBehaviour {
 		}
 		else if(mPlayer.Id == 1004)
 		{
-			bool flagsss = mPlayer.UseGold(180000);
-			if( flagsss==true)
+			bool isPay = mPlayer.UseGold(180000);
+			if( isPay==true)
 			{
 				mPlayer.SetCarBool(1004);
 				
@@ -149,8 +149,8 @@ public class OnBuyOneCars : MonoBehaviour {
 		}
 		else if(mPlayer.Id == 1005)
 		{
-			bool flagssss = mPlayer.UseGold(240000);
-			if( flagssss==true)
+			bool isPay = mPlayer.UseGold(240000);
+			if( isPay==true)
 			{
 				mPlayer.SetCarBool(1005);
 				
@@ -193,8 +193,8 @@ public class OnBuyOneCars : MonoBehaviour {
 		}
 		else if(mPlayer.Id == 1006)
 		{
-			bool flagsssssss = mPlayer.UseGold(300000);
-			if( flagsssssss==true)
+			bool isPay = mPlayer.UseGold(300000);
+			if( isPay==true)
 			{
 				mPlayer.SetCarBool(1006);
 				

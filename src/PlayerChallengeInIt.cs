@@ -113,26 +113,25 @@ if(mApp.isshow=="true"){
 			// rival car unset.
 			int PlayerID = mApp.Id;
 			int MaxLevel1 = 0;
-			int MyLevel1 = 0;
-			int MyLevel2 = 0;
-			int MyLevel3 = 0;
-			int MyLevel4 = 0;
+			int RivalID1 = 0;
+			int RivalID2 = 0;
+			int RivalID3 = 0;
+			int RivalID4 = 0;
 			if(PlayerID == 1001)
 			{
 				// MaxLevel is the player's Maxjiasu item level only. Further down it scales every
 				// rival's top speed, so rivals get faster as this one item is upgraded.
 				MaxLevel = mApp._Car1.nItemLevel_Maxjiasu;
 				// Random.Range with int arguments excludes the upper bound, so each roll is
-				// 1..100. The returned value is a car ID that is switched on below, despite the
-				// MyLevel name.
+				// 1..100. The returned value is a car ID that is switched on below.
 				int num = Random.Range(1,101);
-				MyLevel1 = mApp.m_1001Car(num);
+				RivalID1 = mApp.m_1001Car(num);
 				int num1 = Random.Range(1,101);
-				MyLevel2 = mApp.m_1001Car(num1);
+				RivalID2 = mApp.m_1001Car(num1);
 				int num2 = Random.Range(1,101);
-				MyLevel3 = mApp.m_1001Car(num2);
+				RivalID3 = mApp.m_1001Car(num2);
 				int num3 = Random.Range(1,101);
-				MyLevel4 = mApp.m_1001Car(num3);
+				RivalID4 = mApp.m_1001Car(num3);
 				// The player's displayed level is the integer average of the four item levels. For
 				// example, 10+11+12+13 = 46, and 46/4 shows 11.
 				MaxLevel1 = mApp._Car1.nItemLevel_danqi+ mApp._Car1.nItemLevel_daodan+ mApp._Car1.nItemLevel_jiasu+ mApp._Car1.nItemLevel_Maxjiasu;
@@ -152,16 +151,16 @@ if(mApp.isshow=="true"){
 				
 				int num = Random.Range(1,101);
 				
-				MyLevel1 = mApp.m_1002Car(num);
+				RivalID1 = mApp.m_1002Car(num);
 				int num1 = Random.Range(1,101);
 				
-				MyLevel2 = mApp.m_1002Car(num1);
+				RivalID2 = mApp.m_1002Car(num1);
 				int num2 = Random.Range(1,101);
 				
-				MyLevel3 = mApp.m_1002Car(num2);
+				RivalID3 = mApp.m_1002Car(num2);
 				int num3 = Random.Range(1,101);
 				
-				MyLevel4 = mApp.m_1002Car(num3);
+				RivalID4 = mApp.m_1002Car(num3);
 				
 			}
 
@@ -175,16 +174,16 @@ if(mApp.isshow=="true"){
 				
 				int num = Random.Range(1,101);
 				
-				MyLevel1 = mApp.m_1003Car(num);
+				RivalID1 = mApp.m_1003Car(num);
 				int num1 = Random.Range(1,101);
 				
-				MyLevel2 = mApp.m_1003Car(num1);
+				RivalID2 = mApp.m_1003Car(num1);
 				int num2 = Random.Range(1,101);
 				
-				MyLevel3 = mApp.m_1003Car(num2);
+				RivalID3 = mApp.m_1003Car(num2);
 				int num3 = Random.Range(1,101);
 				
-				MyLevel4 = mApp.m_1003Car(num3);
+				RivalID4 = mApp.m_1003Car(num3);
 			}
 
 			else if(PlayerID == 1004)
@@ -198,16 +197,16 @@ if(mApp.isshow=="true"){
 				
 				int num = Random.Range(1,101);
 				
-				MyLevel1 = mApp.m_1004Car(num);
+				RivalID1 = mApp.m_1004Car(num);
 				int num1 = Random.Range(1,101);
 				
-				MyLevel2 = mApp.m_1004Car(num1);
+				RivalID2 = mApp.m_1004Car(num1);
 				int num2 = Random.Range(1,101);
 				
-				MyLevel3 = mApp.m_1004Car(num2);
+				RivalID3 = mApp.m_1004Car(num2);
 				int num3 = Random.Range(1,101);
 				
-				MyLevel4 = mApp.m_1004Car(num3);
+				RivalID4 = mApp.m_1004Car(num3);
 			
 			}
 			else if(PlayerID == 1005)
@@ -221,16 +220,16 @@ if(mApp.isshow=="true"){
 				
 				int num = Random.Range(1,101);
 				
-				MyLevel1 = mApp.m_1005Car(num);
+				RivalID1 = mApp.m_1005Car(num);
 				int num1 = Random.Range(1,101);
 				
-				MyLevel2 = mApp.m_1005Car(num1);
+				RivalID2 = mApp.m_1005Car(num1);
 				int num2 = Random.Range(1,101);
 				
-				MyLevel3 = mApp.m_1005Car(num2);
+				RivalID3 = mApp.m_1005Car(num2);
 				int num3 = Random.Range(1,101);
 				
-				MyLevel4 = mApp.m_1005Car(num3);
+				RivalID4 = mApp.m_1005Car(num3);
 				
 			}
 			else if(PlayerID == 1006)
@@ -244,16 +243,16 @@ if(mApp.isshow=="true"){
 				
 				int num = Random.Range(1,101);
 				
-				MyLevel1 = mApp.m_1006Car(num);
+				RivalID1 = mApp.m_1006Car(num);
 				int num1 = Random.Range(1,101);
 				
-				MyLevel2 = mApp.m_1006Car(num1);
+				RivalID2 = mApp.m_1006Car(num1);
 				int num2 = Random.Range(1,101);
 				
-				MyLevel3 = mApp.m_1006Car(num2);
+				RivalID3 = mApp.m_1006Car(num2);
 				int num3 = Random.Range(1,101);
 				
-				MyLevel4 = mApp.m_1006Car(num3);
+				RivalID4 = mApp.m_1006Car(num3);
 				
 			}
 		//AI名字
@@ -382,7 +381,7 @@ if(mApp.isshow=="true"){
 		// The car ID rolled for rival 1 picks its car sprites and its base top speed. Each better
 		// car adds to the base, and MaxLevel*3 is added on top. For example, 1002 with MaxLevel 5
 		// gives 260+15 = 275.
-		switch(MyLevel1)
+		switch(RivalID1)
 		{
 		case 1001:
 			
@@ -433,7 +432,7 @@ if(mApp.isshow=="true"){
 		}
 		
 		// Rival 2 uses the same table, applied to the row 3 sprites.
-		switch(MyLevel2)
+		switch(RivalID2)
 		{
 		case 1001:
 			
@@ -482,7 +481,7 @@ if(mApp.isshow=="true"){
 		
 		
 		// Rival 3 uses the same table, applied to the row 4 sprites.
-		switch(MyLevel3)
+		switch(RivalID3)
 		{
 		case 1001:
 			
@@ -530,7 +529,7 @@ if(mApp.isshow=="true"){
 		}
 		
 		// Rival 4 uses the same table, applied to the row 5 sprites.
-		switch(MyLevel4)
+		switch(RivalID4)
 		{
 		case 1001:
 			
@@ -585,7 +584,7 @@ if(mApp.isshow=="true"){
 		// the car ID, not its level.
 		PlayerChallenges PlayerChallenge1 = new PlayerChallenges();
 		PlayerChallenge1.PlayerName = name1;
-		PlayerChallenge1.PlayerID = MyLevel1;
+		PlayerChallenge1.PlayerID = RivalID1;
 		// Acceleration grows linearly with the rolled level. For example, level 20 gives
 		// 20*0.002+0.15 = 0.19.
 		PlayerChallenge1.PlayerJiasu = MyLevel*0.002f+0.15f;
@@ -598,7 +597,7 @@ if(mApp.isshow=="true"){
 		
 		PlayerChallenges PlayerChallenge2 = new PlayerChallenges();
 		PlayerChallenge2.PlayerName = name2;
-		PlayerChallenge2.PlayerID = MyLevel2;
+		PlayerChallenge2.PlayerID = RivalID2;
 		PlayerChallenge2.PlayerJiasu = MyLevel_1*0.002f+0.15f;
 		PlayerChallenge2.PlayerMaxjiasu = jiasu2;
 		PlayerChallenge2.PlayerDanqiTime = 3;
@@ -607,7 +606,7 @@ if(mApp.isshow=="true"){
 		
 		PlayerChallenges PlayerChallenge3 = new PlayerChallenges();
 		PlayerChallenge3.PlayerName = name3;
-		PlayerChallenge3.PlayerID = MyLevel3;
+		PlayerChallenge3.PlayerID = RivalID3;
 		PlayerChallenge3.PlayerJiasu = MyLevel_2*0.002f+0.15f;
 		PlayerChallenge3.PlayerMaxjiasu = jiasu3;
 		PlayerChallenge3.PlayerDanqiTime = 3;
@@ -616,7 +615,7 @@ if(mApp.isshow=="true"){
 		
 		PlayerChallenges PlayerChallenge4 = new PlayerChallenges();
 		PlayerChallenge4.PlayerName = name4;
-		PlayerChallenge4.PlayerID = MyLevel4;
+		PlayerChallenge4.PlayerID = RivalID4;
 		PlayerChallenge4.PlayerJiasu =MyLevel_3*0.002f+0.15f;
 		PlayerChallenge4.PlayerMaxjiasu = jiasu4;
 		PlayerChallenge4.PlayerDanqiTime = 3;

@@ -98,8 +98,8 @@ public class TrackManager : MonoBehaviour {
         CarAIAgent[] carAIs = GetComponentsInChildren<CarAIAgent>();
         for (int i = 0; i < _player.PlayerChallenge_CarArray.Count; i++)
         {
-            PlayerChallenges carlist = _player.PlayerChallenge_CarArray[i] as PlayerChallenges;
-            string resName = string.Concat("Cars/", carlist.PlayerID);
+            PlayerChallenges rival = _player.PlayerChallenge_CarArray[i] as PlayerChallenges;
+            string resName = string.Concat("Cars/", rival.PlayerID);
             GameObject car = Instantiate(Resources.Load(resName)) as GameObject;
             HelperTools.ChangeChildTagAndLayer(car, "AICar", "AICar");
             car.transform.position = carAIs[i].transform.position;
@@ -123,15 +123,15 @@ public class TrackManager : MonoBehaviour {
             Car _car = car.GetComponent<Car>();
 
             // Uses the same one-fifth scaling as the player car.
-            _car._maxSpeed = carlist.PlayerMaxjiasu / 5;
-            _car._acceleration = carlist.PlayerJiasu;
-            _car._no2Time = carlist.PlayerDanqiTime;
-            _car._missleTime = carlist.PlayerDaodanTime;
-            _car._driverName = carlist.PlayerName;
+            _car._maxSpeed = rival.PlayerMaxjiasu / 5;
+            _car._acceleration = rival.PlayerJiasu;
+            _car._no2Time = rival.PlayerDanqiTime;
+            _car._missleTime = rival.PlayerDaodanTime;
+            _car._driverName = rival.PlayerName;
             car.GetComponentInChildren<UILabel>().text = _car._driverName;
             _aiCars.Add(car.transform);
             _allCars.Add(car.transform);
-            string playerId = carlist.PlayerID.ToString();
+            string playerId = rival.PlayerID.ToString();
             _car._carName = Player.GetInstance().GetCarName(playerId);
         }
     }
@@ -248,8 +248,8 @@ public class TrackManager : MonoBehaviour {
         // Ranking is held to the range 1 to 10.
         int _ranking = Mathf.Clamp(_raceCount.GetPlayerRanking(), 1, 10);
 
-        int ListenerGolds = _gold * _starLv;
-        int totalGold = ListenerGolds + _gold;
+        int rewardGold = _gold * _starLv;
+        int totalGold = rewardGold + _gold;
         Player _player = Player.GetInstance();
 
         #region
@@ -259,35 +259,35 @@ public class TrackManager : MonoBehaviour {
         //当游戏胜利时
         if (_starLv > 0)
         {
-            int REty = _player.GetLeiXing();
-            if (REty == 0)
+            int leiXing = _player.GetLeiXing();
+            if (leiXing == 0)
             {
                 Player.GetInstance().SetGuanka_Xing(_starLv);
                 _player.SetRW_GKS_NUM();
             }
-            else if (REty == 1)
+            else if (leiXing == 1)
             {
                 // This race type replaces the earned payout with 500 per star, e.g. 2 stars pays
                 // 1000 for both bonus and total.
-                ListenerGolds = totalGold = 500 * _starLv;
+                rewardGold = totalGold = 500 * _starLv;
                 // Drops the first four challenge entries. This throws if fewer than four remain.
                 Player.GetInstance().PlayerChallenge_CarArray.RemoveRange(0, 4);
             }
-            else if (REty == 2) Player.GetInstance().PlayerChallenge_CarArray.RemoveRange(0, 4);
+            else if (leiXing == 2) Player.GetInstance().PlayerChallenge_CarArray.RemoveRange(0, 4);
 
             _raceUI.ShowWin(_time, _missileNum, _nitroNum, _driftNum, _destroyNum,
-                _gold, ListenerGolds, totalGold, _starLv, _ranking);
+                _gold, rewardGold, totalGold, _starLv, _ranking);
         }
         else
         {
             // A lost challenge race pays nothing and also drops the first four challenge entries.
             if (!Player.GetInstance().Code)
             {
-                ListenerGolds = totalGold = 0;
+                rewardGold = totalGold = 0;
                 Player.GetInstance().PlayerChallenge_CarArray.RemoveRange(0, 4);
             }
             _raceUI.ShowLose(_time, _missileNum, _nitroNum, _driftNum, _destroyNum,
-                _gold, ListenerGolds, totalGold, _starLv, _ranking);
+                _gold, rewardGold, totalGold, _starLv, _ranking);
             Player.GetInstance().shibai = 1;
         }
         //添加奖励级别的金币数

@@ -73,7 +73,7 @@ public class ZuiGaoSu : MonoBehaviour {
 	{
 		// Yields on a web request, so it must be started as a coroutine; the Player instance is
 		// fetched first so the reply can be stored on it after the wait.
-		Player Fpid = Player.GetInstance();
+		Player player = Player.GetInstance();
 		//平台密钥key
 		string key = "YOUR_PLATFORM_KEY";
 
@@ -162,7 +162,7 @@ public class ZuiGaoSu : MonoBehaviour {
 			//请求成功，服务端返回数据
 			Debug.Log(getData.text);
 			// The response text is stored as it arrives; nothing here parses it.
-			Fpid.SDK_007 = getData.text;
+			player.SDK_007 = getData.text;
 		}
 	}
 
@@ -171,16 +171,16 @@ public class ZuiGaoSu : MonoBehaviour {
 	/// 1001 and rises by 500 per id up to 3000 for 1006; any other Id does nothing.
 	/// </summary>
 	public void OnZuiGaoSu(){
-		Player Fpid = Player.GetInstance();
-		if(Fpid.Id == 1001){
+		Player player = Player.GetInstance();
+		if(player.Id == 1001){
 			// Cost is the current level times the rate, so car 1001 at level 4 costs 2000 gold.
-			int dikanKong = Fpid._Car1.nItemLevel_Maxjiasu * 500;
-			bool isPay = Fpid.UseGold(dikanKong);
+			int Maxjiasu = player._Car1.nItemLevel_Maxjiasu * 500;
+			bool isPay = player.UseGold(Maxjiasu);
 			// After a successful charge the order is: Car_level changes the car, UpGold reads the
 			// changed values into the labels, OnInitAction is scheduled, and SetShuXing starts the
 			// 0.2-second bar tween that OnInitAction later settles.
 			if(isPay){
-				Fpid.Car_level(1001,2);
+				player.Car_level(1001,2);
 				UpGold(1001);
 				Invoke("OnInitAction",0.2f);
 				SetShuXing(1001);
@@ -202,13 +202,13 @@ public class ZuiGaoSu : MonoBehaviour {
 					chongzhi.transform.localPosition = new Vector3(0,0,0);
 				}
 			}
-		}else if(Fpid.Id == 1002){
+		}else if(player.Id == 1002){
 			// Same flow as car 1001 at 1000 gold per level; the later branches use 1500, 2000,
 			// 2500 and 3000.
-			int dikanKong = Fpid._Car2.nItemLevel_Maxjiasu * 1000;
-			bool isPay = Fpid.UseGold(dikanKong);
+			int Maxjiasu = player._Car2.nItemLevel_Maxjiasu * 1000;
+			bool isPay = player.UseGold(Maxjiasu);
 			if(isPay){
-				Fpid.Car_level(1002,2);
+				player.Car_level(1002,2);
 				UpGold(1002);
 				Invoke("OnInitAction",0.2f);
 				SetShuXing(1002);
@@ -227,11 +227,11 @@ public class ZuiGaoSu : MonoBehaviour {
 					chongzhi.transform.localPosition = new Vector3(0,0,0);
 				}
 			}
-		}else if(Fpid.Id == 1003){
-			int dikanKong = Fpid._Car3.nItemLevel_Maxjiasu * 1500;
-			bool isPay = Fpid.UseGold(dikanKong);
+		}else if(player.Id == 1003){
+			int Maxjiasu = player._Car3.nItemLevel_Maxjiasu * 1500;
+			bool isPay = player.UseGold(Maxjiasu);
 			if(isPay){
-				Fpid.Car_level(1003,2);
+				player.Car_level(1003,2);
 				UpGold(1003);
 				Invoke("OnInitAction",0.2f);
 				SetShuXing(1003);
@@ -250,11 +250,11 @@ public class ZuiGaoSu : MonoBehaviour {
 					chongzhi.transform.localPosition = new Vector3(0,0,0);
 				}
 			}
-		}else if(Fpid.Id == 1004){
-			int dikanKong = Fpid._Car4.nItemLevel_Maxjiasu * 2000;
-			bool isPay = Fpid.UseGold(dikanKong);
+		}else if(player.Id == 1004){
+			int Maxjiasu = player._Car4.nItemLevel_Maxjiasu * 2000;
+			bool isPay = player.UseGold(Maxjiasu);
 			if(isPay){
-				Fpid.Car_level(1004,2);
+				player.Car_level(1004,2);
 				UpGold(1004);
 				Invoke("OnInitAction",0.2f);
 				SetShuXing(1004);
@@ -273,11 +273,11 @@ public class ZuiGaoSu : MonoBehaviour {
 					chongzhi.transform.localPosition = new Vector3(0,0,0);
 				}
 			}
-		}else if(Fpid.Id == 1005){
-			int dikanKong = Fpid._Car5.nItemLevel_Maxjiasu * 2500;
-			bool isPay = Fpid.UseGold(dikanKong);
+		}else if(player.Id == 1005){
+			int Maxjiasu = player._Car5.nItemLevel_Maxjiasu * 2500;
+			bool isPay = player.UseGold(Maxjiasu);
 			if(isPay){
-				Fpid.Car_level(1005,2);
+				player.Car_level(1005,2);
 				UpGold(1005);
 				Invoke("OnInitAction",0.2f);
 				SetShuXing(1005);
@@ -296,11 +296,11 @@ public class ZuiGaoSu : MonoBehaviour {
 					chongzhi.transform.localPosition = new Vector3(0,0,0);
 				}
 			}
-		}else if(Fpid.Id == 1006){
-			int dikanKong = Fpid._Car6.nItemLevel_Maxjiasu * 3000;
-			bool isPay = Fpid.UseGold(dikanKong);
+		}else if(player.Id == 1006){
+			int Maxjiasu = player._Car6.nItemLevel_Maxjiasu * 3000;
+			bool isPay = player.UseGold(Maxjiasu);
 			if(isPay){
-				Fpid.Car_level(1006,2);
+				player.Car_level(1006,2);
 				UpGold(1006);
 				Invoke("OnInitAction",0.2f);
 				SetShuXing(1006);
@@ -328,88 +328,88 @@ public class ZuiGaoSu : MonoBehaviour {
 		// Redraws the gold balance, then for the given car its level, the price of the next
 		// upgrade, the current value and a preview of the next value; an unknown id updates only
 		// the gold label.
-		Player FFF = Player.GetInstance();
-		gold.text = FFF._gold.ToString();
+		Player player = Player.GetInstance();
+		gold.text = player._gold.ToString();
 		if(id == 1001){
-			LV_2.text = FFF._Car1.nItemLevel_Maxjiasu.ToString();
+			LV_2.text = player._Car1.nItemLevel_Maxjiasu.ToString();
 			// Uses the same rate as OnZuiGaoSu, so the price shown is what the next tap charges.
-			int dikanBox = FFF._Car1.nItemLevel_Maxjiasu * 500;
-			MaxSudu_gold.text = dikanBox.ToString();
+			int Maxjiasu = player._Car1.nItemLevel_Maxjiasu * 500;
+			MaxSudu_gold.text = Maxjiasu.ToString();
 
-			Label_Now_2.text = FFF._Car1.nMaxjiasu.ToString();
+			Label_Now_2.text = player._Car1.nMaxjiasu.ToString();
 			// The preview step depends on level: +3 for levels 1–10, +2 for 11–20, and +1
 			// otherwise, including level 0 and levels above 20. Level 12 with 150 shows 152.
-			if(FFF._Car1.nItemLevel_Maxjiasu >= 1 && FFF._Car1.nItemLevel_Maxjiasu <= 10){
-				Label_New_2.text = (FFF._Car1.nMaxjiasu + 3f).ToString();
-			}else if(FFF._Car1.nItemLevel_Maxjiasu >= 11 && FFF._Car1.nItemLevel_Maxjiasu <= 20){
-				Label_New_2.text = (FFF._Car1.nMaxjiasu + 2f).ToString();
+			if(player._Car1.nItemLevel_Maxjiasu >= 1 && player._Car1.nItemLevel_Maxjiasu <= 10){
+				Label_New_2.text = (player._Car1.nMaxjiasu + 3f).ToString();
+			}else if(player._Car1.nItemLevel_Maxjiasu >= 11 && player._Car1.nItemLevel_Maxjiasu <= 20){
+				Label_New_2.text = (player._Car1.nMaxjiasu + 2f).ToString();
 			}else{
-				Label_New_2.text = (FFF._Car1.nMaxjiasu + 1f).ToString();
+				Label_New_2.text = (player._Car1.nMaxjiasu + 1f).ToString();
 			}
 		}else if(id == 1002){
-			LV_2.text = FFF._Car2.nItemLevel_Maxjiasu.ToString();
-			int dikanBox = FFF._Car2.nItemLevel_Maxjiasu * 1000;
-			MaxSudu_gold.text = dikanBox.ToString();
+			LV_2.text = player._Car2.nItemLevel_Maxjiasu.ToString();
+			int Maxjiasu = player._Car2.nItemLevel_Maxjiasu * 1000;
+			MaxSudu_gold.text = Maxjiasu.ToString();
 
-			Label_Now_2.text = FFF._Car2.nMaxjiasu.ToString();
-			if(FFF._Car2.nItemLevel_Maxjiasu >= 1 && FFF._Car2.nItemLevel_Maxjiasu <= 10){
-				Label_New_2.text = (FFF._Car2.nMaxjiasu + 3f).ToString();
-			}else if(FFF._Car2.nItemLevel_Maxjiasu >= 11 && FFF._Car2.nItemLevel_Maxjiasu <= 20){
-				Label_New_2.text = (FFF._Car2.nMaxjiasu + 2f).ToString();
+			Label_Now_2.text = player._Car2.nMaxjiasu.ToString();
+			if(player._Car2.nItemLevel_Maxjiasu >= 1 && player._Car2.nItemLevel_Maxjiasu <= 10){
+				Label_New_2.text = (player._Car2.nMaxjiasu + 3f).ToString();
+			}else if(player._Car2.nItemLevel_Maxjiasu >= 11 && player._Car2.nItemLevel_Maxjiasu <= 20){
+				Label_New_2.text = (player._Car2.nMaxjiasu + 2f).ToString();
 			}else{
-				Label_New_2.text = (FFF._Car2.nMaxjiasu + 1f).ToString();
+				Label_New_2.text = (player._Car2.nMaxjiasu + 1f).ToString();
 			}
 		}else if(id == 1003){
-			LV_2.text = FFF._Car3.nItemLevel_Maxjiasu.ToString();
-			int dikanBox = FFF._Car3.nItemLevel_Maxjiasu * 1500;
-			MaxSudu_gold.text = dikanBox.ToString();
+			LV_2.text = player._Car3.nItemLevel_Maxjiasu.ToString();
+			int Maxjiasu = player._Car3.nItemLevel_Maxjiasu * 1500;
+			MaxSudu_gold.text = Maxjiasu.ToString();
 
-			Label_Now_2.text = FFF._Car3.nMaxjiasu.ToString();
-			if(FFF._Car3.nItemLevel_Maxjiasu >= 1 && FFF._Car3.nItemLevel_Maxjiasu <= 10){
-				Label_New_2.text = (FFF._Car3.nMaxjiasu + 3f).ToString();
-			}else if(FFF._Car3.nItemLevel_Maxjiasu >= 11 && FFF._Car3.nItemLevel_Maxjiasu <= 20){
-				Label_New_2.text = (FFF._Car3.nMaxjiasu + 2f).ToString();
+			Label_Now_2.text = player._Car3.nMaxjiasu.ToString();
+			if(player._Car3.nItemLevel_Maxjiasu >= 1 && player._Car3.nItemLevel_Maxjiasu <= 10){
+				Label_New_2.text = (player._Car3.nMaxjiasu + 3f).ToString();
+			}else if(player._Car3.nItemLevel_Maxjiasu >= 11 && player._Car3.nItemLevel_Maxjiasu <= 20){
+				Label_New_2.text = (player._Car3.nMaxjiasu + 2f).ToString();
 			}else{
-				Label_New_2.text = (FFF._Car3.nMaxjiasu + 1f).ToString();
+				Label_New_2.text = (player._Car3.nMaxjiasu + 1f).ToString();
 			}
 		}else if(id == 1004){
-			LV_2.text = FFF._Car4.nItemLevel_Maxjiasu.ToString();
-			int dikanBox = FFF._Car4.nItemLevel_Maxjiasu * 2000;
-			MaxSudu_gold.text = dikanBox.ToString();
+			LV_2.text = player._Car4.nItemLevel_Maxjiasu.ToString();
+			int Maxjiasu = player._Car4.nItemLevel_Maxjiasu * 2000;
+			MaxSudu_gold.text = Maxjiasu.ToString();
 
-			Label_Now_2.text = FFF._Car4.nMaxjiasu.ToString();
-			if(FFF._Car4.nItemLevel_Maxjiasu >= 1 && FFF._Car4.nItemLevel_Maxjiasu <= 10){
-				Label_New_2.text = (FFF._Car4.nMaxjiasu + 3f).ToString();
-			}else if(FFF._Car4.nItemLevel_Maxjiasu >= 11 && FFF._Car4.nItemLevel_Maxjiasu <= 20){
-				Label_New_2.text = (FFF._Car4.nMaxjiasu + 2f).ToString();
+			Label_Now_2.text = player._Car4.nMaxjiasu.ToString();
+			if(player._Car4.nItemLevel_Maxjiasu >= 1 && player._Car4.nItemLevel_Maxjiasu <= 10){
+				Label_New_2.text = (player._Car4.nMaxjiasu + 3f).ToString();
+			}else if(player._Car4.nItemLevel_Maxjiasu >= 11 && player._Car4.nItemLevel_Maxjiasu <= 20){
+				Label_New_2.text = (player._Car4.nMaxjiasu + 2f).ToString();
 			}else{
-				Label_New_2.text = (FFF._Car4.nMaxjiasu + 1f).ToString();
+				Label_New_2.text = (player._Car4.nMaxjiasu + 1f).ToString();
 			}
 		}else if(id == 1005){
-			LV_2.text = FFF._Car5.nItemLevel_Maxjiasu.ToString();
-			int dikanBox = FFF._Car5.nItemLevel_Maxjiasu * 2500;
-			MaxSudu_gold.text = dikanBox.ToString();
+			LV_2.text = player._Car5.nItemLevel_Maxjiasu.ToString();
+			int Maxjiasu = player._Car5.nItemLevel_Maxjiasu * 2500;
+			MaxSudu_gold.text = Maxjiasu.ToString();
 
-			Label_Now_2.text = FFF._Car5.nMaxjiasu.ToString();
-			if(FFF._Car5.nItemLevel_Maxjiasu >= 1 && FFF._Car5.nItemLevel_Maxjiasu <= 10){
-				Label_New_2.text = (FFF._Car5.nMaxjiasu + 3f).ToString();
-			}else if(FFF._Car5.nItemLevel_Maxjiasu >= 11 && FFF._Car5.nItemLevel_Maxjiasu <= 20){
-				Label_New_2.text = (FFF._Car5.nMaxjiasu + 2f).ToString();
+			Label_Now_2.text = player._Car5.nMaxjiasu.ToString();
+			if(player._Car5.nItemLevel_Maxjiasu >= 1 && player._Car5.nItemLevel_Maxjiasu <= 10){
+				Label_New_2.text = (player._Car5.nMaxjiasu + 3f).ToString();
+			}else if(player._Car5.nItemLevel_Maxjiasu >= 11 && player._Car5.nItemLevel_Maxjiasu <= 20){
+				Label_New_2.text = (player._Car5.nMaxjiasu + 2f).ToString();
 			}else{
-				Label_New_2.text = (FFF._Car5.nMaxjiasu + 1f).ToString();
+				Label_New_2.text = (player._Car5.nMaxjiasu + 1f).ToString();
 			}
 		}else if(id == 1006){
-			LV_2.text = FFF._Car6.nItemLevel_Maxjiasu.ToString();
-			int dikanBox = FFF._Car6.nItemLevel_Maxjiasu * 3000;
-			MaxSudu_gold.text = dikanBox.ToString();
+			LV_2.text = player._Car6.nItemLevel_Maxjiasu.ToString();
+			int Maxjiasu = player._Car6.nItemLevel_Maxjiasu * 3000;
+			MaxSudu_gold.text = Maxjiasu.ToString();
 
-			Label_Now_2.text = FFF._Car6.nMaxjiasu.ToString();
-			if(FFF._Car6.nItemLevel_Maxjiasu >= 1 && FFF._Car6.nItemLevel_Maxjiasu <= 10){
-				Label_New_2.text = (FFF._Car6.nMaxjiasu + 3f).ToString();
-			}else if(FFF._Car6.nItemLevel_Maxjiasu >= 11 && FFF._Car6.nItemLevel_Maxjiasu <= 20){
-				Label_New_2.text = (FFF._Car6.nMaxjiasu + 2f).ToString();
+			Label_Now_2.text = player._Car6.nMaxjiasu.ToString();
+			if(player._Car6.nItemLevel_Maxjiasu >= 1 && player._Car6.nItemLevel_Maxjiasu <= 10){
+				Label_New_2.text = (player._Car6.nMaxjiasu + 3f).ToString();
+			}else if(player._Car6.nItemLevel_Maxjiasu >= 11 && player._Car6.nItemLevel_Maxjiasu <= 20){
+				Label_New_2.text = (player._Car6.nMaxjiasu + 2f).ToString();
 			}else{
-				Label_New_2.text = (FFF._Car6.nMaxjiasu + 1f).ToString();
+				Label_New_2.text = (player._Car6.nMaxjiasu + 1f).ToString();
 			}
 		}
 	}
@@ -418,87 +418,87 @@ public class ZuiGaoSu : MonoBehaviour {
 	void SetShuXing(int ID){
 		// Bars are first snapped to the stored fraction so the tween starts where the last upgrade
 		// left them.
-		Player daQiu = Player.GetInstance();
-		float cang = daQiu._NowData._Maxjiasu;
-		_tiao2.transform.localScale = new Vector3(cang,1,1);
-		_tiao6.transform.localScale = new Vector3(cang,1,1);
+		Player player = Player.GetInstance();
+		float now_Maxjiasu = player._NowData._Maxjiasu;
+		_tiao2.transform.localScale = new Vector3(now_Maxjiasu,1,1);
+		_tiao6.transform.localScale = new Vector3(now_Maxjiasu,1,1);
 		
-		float OnPlay = 0;
-		CarData OnChao;
-		OnChao = new CarData();
+		float L = 0;
+		CarData NowData;
+		NowData = new CarData();
 		
 		// The car's value is divided by 700 and capped at 1: 350 gives 0.5, and 840 gives 1.2,
-		// which is capped and shown as a full bar. An ID outside 1001–1006 leaves OnChao._Maxjiasu
+		// which is capped and shown as a full bar. An ID outside 1001–1006 leaves NowData._Maxjiasu
 		// as a new CarData sets it.
 		switch( ID ){
 		case 1001:
-			OnPlay = daQiu._Car1.nMaxjiasu/700f;
-			if(OnPlay >= 1){
-				OnChao._Maxjiasu = 1;
+			L = player._Car1.nMaxjiasu/700f;
+			if(L >= 1){
+				NowData._Maxjiasu = 1;
 			}else{
-				OnChao._Maxjiasu = OnPlay;
+				NowData._Maxjiasu = L;
 			}
 			break;
 		case 1002:
-			OnPlay = daQiu._Car2.nMaxjiasu/700f;
-			if(OnPlay >= 1){
-				OnChao._Maxjiasu = 1;
+			L = player._Car2.nMaxjiasu/700f;
+			if(L >= 1){
+				NowData._Maxjiasu = 1;
 			}else{
-				OnChao._Maxjiasu = OnPlay;
+				NowData._Maxjiasu = L;
 			}
 			break;
 		case 1003:
-			OnPlay = daQiu._Car3.nMaxjiasu/700f;
-			if(OnPlay >= 1){
-				OnChao._Maxjiasu = 1;
+			L = player._Car3.nMaxjiasu/700f;
+			if(L >= 1){
+				NowData._Maxjiasu = 1;
 			}else{
-				OnChao._Maxjiasu = OnPlay;
+				NowData._Maxjiasu = L;
 			}
 			break;
 		case 1004:
-			OnPlay = daQiu._Car4.nMaxjiasu/700f;
-			if(OnPlay >= 1){
-				OnChao._Maxjiasu = 1;
+			L = player._Car4.nMaxjiasu/700f;
+			if(L >= 1){
+				NowData._Maxjiasu = 1;
 			}else{
-				OnChao._Maxjiasu = OnPlay;
+				NowData._Maxjiasu = L;
 			}
 			break;
 		case 1005:
-			OnPlay = daQiu._Car5.nMaxjiasu/700f;
-			if(OnPlay >= 1){
-				OnChao._Maxjiasu = 1;
+			L = player._Car5.nMaxjiasu/700f;
+			if(L >= 1){
+				NowData._Maxjiasu = 1;
 			}else{
-				OnChao._Maxjiasu = OnPlay;
+				NowData._Maxjiasu = L;
 			}
 			break;
 		case 1006:
-			OnPlay = daQiu._Car6.nMaxjiasu/700f;
-			if(OnPlay >= 1){
-				OnChao._Maxjiasu = 1;
+			L = player._Car6.nMaxjiasu/700f;
+			if(L >= 1){
+				NowData._Maxjiasu = 1;
 			}else{
-				OnChao._Maxjiasu = OnPlay;
+				NowData._Maxjiasu = L;
 			}
 			break;
 		}
 		
-		float beiCou = daQiu._NowData._Maxjiasu;
-		float beiCouYiDong = OnChao._Maxjiasu;
+		float NowMaxjiasu = player._NowData._Maxjiasu;
+		float Maxjiasu = NowData._Maxjiasu;
 		
 		// Both bars animate from the old fraction to the new one over 0.2 seconds, matching the
 		// 0.2-second delay before OnInitAction.
-		_tiao2Scale.from = new Vector3(beiCou, 1, 0);
-		_tiao2Scale.to = new Vector3(beiCouYiDong, 1, 1);
+		_tiao2Scale.from = new Vector3(NowMaxjiasu, 1, 0);
+		_tiao2Scale.to = new Vector3(Maxjiasu, 1, 1);
 		_tiao2Scale.duration = 0.2f;
 		_tiao2Scale.PlayForward();
 		
-		_tiao6Scale.from = new Vector3(beiCou, 1, 0);
-		_tiao6Scale.to = new Vector3(beiCouYiDong, 1, 1);
+		_tiao6Scale.from = new Vector3(NowMaxjiasu, 1, 0);
+		_tiao6Scale.to = new Vector3(Maxjiasu, 1, 1);
 		_tiao6Scale.duration = 0.2f;
 		_tiao6Scale.PlayForward();
 		
 		// Stored last, after the old value was read for the tween start; the next upgrade and
 		// OnInitAction both read this value.
-		daQiu._NowData._Maxjiasu = OnChao._Maxjiasu;
+		player._NowData._Maxjiasu = NowData._Maxjiasu;
 	}
 	
 	
@@ -507,18 +507,18 @@ public class ZuiGaoSu : MonoBehaviour {
 	/// bar at that width whatever its tween was doing.
 	/// </summary>
 	void OnInitAction(){
-		Player daQiu = Player.GetInstance();
+		Player player = Player.GetInstance();
 		
-		float beiCou = daQiu._NowData._Maxjiasu;
-		float beiCouYiDong = daQiu._NowData._Maxjiasu;
+		float NowMaxjiasu = player._NowData._Maxjiasu;
+		float Maxjiasu = player._NowData._Maxjiasu;
 		
-		_tiao2Scale.from = new Vector3(beiCou, 1, 0);
-		_tiao2Scale.to = new Vector3(beiCouYiDong, 1, 1);
+		_tiao2Scale.from = new Vector3(NowMaxjiasu, 1, 0);
+		_tiao2Scale.to = new Vector3(Maxjiasu, 1, 1);
 		_tiao2Scale.duration = 0.01f;
 		_tiao2Scale.PlayReverse();
 		
-		_tiao6Scale.from = new Vector3(beiCou, 1, 0);
-		_tiao6Scale.to = new Vector3(beiCouYiDong, 1, 1);
+		_tiao6Scale.from = new Vector3(NowMaxjiasu, 1, 0);
+		_tiao6Scale.to = new Vector3(Maxjiasu, 1, 1);
 		_tiao6Scale.duration = 0.01f;
 		_tiao6Scale.PlayReverse();
 	}
