@@ -57,11 +57,11 @@ public class JiangLiGuanka : MonoBehaviour {
 		// The Umeng event ID and the order code sent to the Android activity are separate codes
 		// and do not match each other.
 		Umeng.Analytics.Event("008");
-		using(AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		using(AndroidJavaClass jo = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		{
-			using(AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+			using(AndroidJavaObject mo = jo.GetStatic<AndroidJavaObject>("currentActivity"))
 			{
-				jo.Call("order" , "009");
+				mo.Call("order" , "009");
 			}
 		}
 	}

@@ -110,11 +110,11 @@ public class LBHJ_Buy : MonoBehaviour {
 			// Each pack sends its own analytics event and a different order code: pack 1 sends
 			// event "001" and order "002".
 			Umeng.Analytics.Event("001");
-		using(AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		using(AndroidJavaClass jo = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		{
-			using(AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+			using(AndroidJavaObject mo = jo.GetStatic<AndroidJavaObject>("currentActivity"))
 			{
-				jo.Call("order" , "002");
+				mo.Call("order" , "002");
 			}
 		}
 		}
@@ -130,11 +130,11 @@ public class LBHJ_Buy : MonoBehaviour {
 		if(Player.GetInstance().IsCharge)
 		{
 			Umeng.Analytics.Event("002");
-		using(AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		using(AndroidJavaClass jo = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		{
-			using(AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+			using(AndroidJavaObject mo = jo.GetStatic<AndroidJavaObject>("currentActivity"))
 			{
-				jo.Call("order" , "008");
+				mo.Call("order" , "008");
 			}
 		}
 		}
@@ -148,11 +148,11 @@ public class LBHJ_Buy : MonoBehaviour {
 		if(Player.GetInstance().IsCharge)
 		{
 			Umeng.Analytics.Event("003");
-		using(AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		using(AndroidJavaClass jo = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		{
-			using(AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+			using(AndroidJavaObject mo = jo.GetStatic<AndroidJavaObject>("currentActivity"))
 			{
-				jo.Call("order" , "003");
+				mo.Call("order" , "003");
 			}
 		}
 		}
@@ -166,11 +166,11 @@ public class LBHJ_Buy : MonoBehaviour {
 		if(Player.GetInstance().IsCharge)
 		{
 			Umeng.Analytics.Event("009");
-		using(AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		using(AndroidJavaClass jo = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		{
-			using(AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+			using(AndroidJavaObject mo = jo.GetStatic<AndroidJavaObject>("currentActivity"))
 			{
-				jo.Call("order" , "011");
+				mo.Call("order" , "011");
 			}
 		}
 		}
@@ -184,11 +184,11 @@ public class LBHJ_Buy : MonoBehaviour {
 		if(Player.GetInstance().IsCharge)
 		{
 			Umeng.Analytics.Event("010");
-		using(AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		using(AndroidJavaClass jo = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		{
-			using(AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+			using(AndroidJavaObject mo = jo.GetStatic<AndroidJavaObject>("currentActivity"))
 			{
-				jo.Call("order" , "001");
+				mo.Call("order" , "001");
 			}
 		}
 		}
