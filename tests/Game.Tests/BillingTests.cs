@@ -1,7 +1,7 @@
 /*
- * Billing and the native side: carrier orders for cars, the upgrade pack and the gift packs (J06, J07, J08) stay
- * unpaid and grant nothing; the paid callbacks (J07, J09) grant their goods on "true" only, as the native side sends
- * them; the native messages (J15) set Player's flags and show or hide what they govern. Then the rules: the delay
+ * Billing and the native side: carrier orders for cars, the upgrade pack and the gift packs stay
+ * unpaid and grant nothing; the paid callbacks grant their goods on "true" only, as the native side sends
+ * them; the native messages set Player's flags and show or hide what they govern. Then the rules: the delay
  * isretard asks for, the confirm panels isshow asks for, the carrier named in the pay report.
  */
 using System;
@@ -48,7 +48,7 @@ public class BillingTests : GameTest
 		NothingGranted();
 	}
 
-	// The offers that post no billing report (J36 covers those that do).
+	// The offers that post no billing report (NetworkTests covers those that do).
 	[Theory]
 	[InlineData(typeof(BuyLiBao), "OnBuyJishuLiBao", "001", "002")]
 	[InlineData(typeof(BuyLiBao), "OnBuyXinshouLiBao", "010", "001")]

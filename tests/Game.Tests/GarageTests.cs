@@ -1,6 +1,6 @@
 /*
- * The garage screens: the hub header (J04), car browsing (J05), buying a car with gold (J06), the upgrade screens
- * (J07), the player name (J13), the music settings (J14), the item shop (J16) and the panel and scene buttons (J17),
+ * The garage screens: the hub header, car browsing, buying a car with gold, the upgrade screens, the player name,
+ * the music settings, the item shop and the panel and scene buttons,
  * then the rules they rest on: the upgrade steps and costs, the refusals, the skins the native flags pick.
  */
 using System;

@@ -1,5 +1,5 @@
 /*
- * The way into the game (J01, J02): the 29-yuan pack's paid callback and the scene it chooses (the close button's
+ * The way into the game: the 29-yuan pack's paid callback and the scene it chooses (the close button's
  * choice is in SaveTests), LoadingScene's track for a new and a returning player behind its 2-second hold, and
  * GameLoading's load of Player.SceneName with its bar.
  */

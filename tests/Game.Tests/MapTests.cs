@@ -1,5 +1,5 @@
 /*
- * The stage map and a stage's briefing (J18, J19): stars and locks, the page of the furthest open stage, paging by
+ * The stage map and a stage's briefing: stars and locks, the page of the furthest open stage, paging by
  * the arrows (HuanYe) and by drag (Move), the stage buttons (ButtonToXinxi), the briefing (DiTuXCInit) and its start
  * (DiTuBreak) through LoadingScene to the track, the award purchase that stage 5 of a map asks for, and the wide-screen
  * layout (InitGuanKa).

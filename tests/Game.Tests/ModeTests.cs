@@ -1,5 +1,5 @@
 /*
- * The modes beside the story map (J20..J23): mode select by stars, the challenge screen's rivals, the challenge
+ * The modes beside the story map: mode select by stars, the challenge screen's rivals, the challenge
  * entry by gold or car 1006 (its billing report is in NetworkTests), the leaderboard and its entry, and the lottery:
  * the five-card draw with its roll bands, the ten-draw and the way out.
  */

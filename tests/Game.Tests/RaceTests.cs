@@ -1,5 +1,5 @@
 /*
- * The race (J24..J34) as the game runs it: the host builds a track scene (the track root with TrackManager,
+ * The race as the game runs it: the host builds a track scene (the track root with TrackManager,
  * RaceCount and a rule, rival markers, the way, the HUD, the item buttons, the camera), car prefabs are registered
  * under "Cars/<id>", and the frames, presses and pickups are played on it. Then the rules the race rests on.
  */
@@ -122,7 +122,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J24_TheTrackBuildsThePlayersUpgradedCarAndARivalOnEachMarker()
+	public void TheTrackBuildsThePlayersUpgradedCarAndARivalOnEachMarker()
 	{
 		Player.GetInstance().Car_level(1001, 2); // top speed 230 + 3
 		Track<Rules>(100, 20, 0.1f, 30, 0.2f);
@@ -145,7 +145,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J25_TheCountdownShowsThreeTwoOneThenReleasesTheCarsAndTheClock()
+	public void TheCountdownShowsThreeTwoOneThenReleasesTheCarsAndTheClock()
 	{
 		Track<Rules>(100, 20, 0.1f);
 
@@ -168,7 +168,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J26_DraggingSteersThePlayersCarAndTheSpeedLabelsFollowIt()
+	public void DraggingSteersThePlayersCarAndTheSpeedLabelsFollowIt()
 	{
 		Track<Rules>(1000);
 		ui._steerSensitive = 1;
@@ -188,7 +188,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J27_ANitrogenPressBoostsForTheCarsTimeAndWithNoneLeftOpensTheBuyPanelAndPauses()
+	public void ANitrogenPressBoostsForTheCarsTimeAndWithNoneLeftOpensTheBuyPanelAndPauses()
 	{
 		Player.GetInstance().SetItemNum(2, 1);
 		Track<Rules>(1000);
@@ -212,7 +212,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J28_AMissileLaunchSpendsOneAndHomesOnTheRivalAhead()
+	public void AMissileLaunchSpendsOneAndHomesOnTheRivalAhead()
 	{
 		Player.GetInstance().SetItemNum(1, 3);
 		Track<Rules>(100, 20, 0.1f);
@@ -243,7 +243,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J29_AHardTurnDriftsWithTyreSmokeAndTheDriftIsMeasuredAndShown()
+	public void AHardTurnDriftsWithTyreSmokeAndTheDriftIsMeasuredAndShown()
 	{
 		Track<Rules>(1000);
 		Application.platform = RuntimePlatform.Android;
@@ -271,7 +271,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J30_ALanternPickedByThePlayerPausesAndItsFreeGiftGrantsItemsAndResumes()
+	public void ALanternPickedByThePlayerPausesAndItsFreeGiftGrantsItemsAndResumes()
 	{
 		Track<Rules>(100, 20, 0.1f);
 		DengLong lantern = Make<DengLong>();
@@ -296,7 +296,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J31_AWonRacePaysItsCoinsTimesTheStarsAndSavesTheStagesStars()
+	public void AWonRacePaysItsCoinsTimesTheStarsAndSavesTheStagesStars()
 	{
 		Player.GetInstance().Nownumber = 0;
 		Track<Rules>(100, 20, 0.1f);
@@ -324,7 +324,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J32_PauseStopsTheRaceAndTheResultButtonSavesTheClearedStageAndGoesToTheGarage()
+	public void PauseStopsTheRaceAndTheResultButtonSavesTheClearedStageAndGoesToTheGarage()
 	{
 		Player.GetInstance().player_guankaID = "1001_2";
 		Track<Rules>(100, 20, 0.1f);
@@ -346,7 +346,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J33_ATutorialLessonWaitsForATiltAndTheEndGrantsFiveOfEachAndMarksTheTutorialDone()
+	public void ATutorialLessonWaitsForATiltAndTheEndGrantsFiveOfEachAndMarksTheTutorialDone()
 	{
 		Application.LoadLevel("1000");
 		Engine.Step(0.02f);
@@ -380,7 +380,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J34_ABoostShowsSpeedLinesAndShakesTheCameraAndTheEnginePitchFollowsTheSpeed()
+	public void ABoostShowsSpeedLinesAndShakesTheCameraAndTheEnginePitchFollowsTheSpeed()
 	{
 		Player.GetInstance().SetItemNum(2, 1);
 		Track<Rules>(1000);

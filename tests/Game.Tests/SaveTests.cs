@@ -1,5 +1,5 @@
 /*
- * The saved game (J03): what the player gains or spends is in the XML save and is there after a restart (Engine.Reset
+ * The saved game: what the player gains or spends is in the XML save and is there after a restart (Engine.Reset
  * and a new Player.GetInstance), found tells a returning player, a car unlocked through Player shows unlocked through
  * GameDataManager, and the rules the shop rests on: UseGold refusing when short, SetItemNum's two kinds.
  */

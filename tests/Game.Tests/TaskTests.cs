@@ -1,5 +1,5 @@
 /*
- * Tasks (J10), the daily sign-in (J11) and the monthly pass (J12): what each offers, that a claim pays once, and the
+ * Tasks, the daily sign-in and the monthly pass: what each offers, that a claim pays once, and the
  * rules they rest on: the task goals, the 28-day reward table, the sign-in date rule, the pass expiry, the pages.
  */
 using System;
